@@ -218,7 +218,7 @@ namespace LocalShopHelper
                     cli.ID = id;
                     cli.arrear = Util.anyToint100(value);
                     DBHelper.ExecuteNonQuery("insert into incomlist(inMoney,endmoney,inTime,clientid,payfor,largessID,jzid" +
-                                                ") values(@money,@endmoney,@time,@cid,@pay,@lid,@jid)", value * 100, endmtwo, DateTime.Now, id, "充值",lid,jzid);
+                                                ") values(@money,@endmoney,@time,@cid,@pay,@lid,@jid)", value * 100, cli.arrear, DateTime.Now, id, "充值",lid,jzid);
                     messges = "充值：" + value + " 元.";
 
                 }
