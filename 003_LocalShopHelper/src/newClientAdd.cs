@@ -36,7 +36,7 @@ namespace LocalShopHelper
             txbName.Text = client.CName;
             txbCardNo.Text = client.CNo;
             txtPhone.Text = client.CPhone;
-            comboBox1.SelectedValue = client.Ctype;
+            comboBox1.SelectedValue = (long)client.Ctype;
             textBoxjf.Text = client.JF.ToString();
             // Arrear is stored in hundredths and shown in yuan: 1250 displays as 12.5.
             int arrear = Convert.ToInt32(DBHelper.DBselect("select arrear from clients where id = @id", Cid).Rows[0][0]);
