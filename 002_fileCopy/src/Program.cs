@@ -21,7 +21,13 @@ namespace fileCopy
             {
                 foreach (Process objP in objCurrentProcesses)
                 {
-                    objPsTable.Rows.Add(objP.ProcessName, objP.Id.ToString());
+                    string name = objP.ProcessName;
+                    // Mono runs every program as mono-sgen: its command line names the program.
+                    if (name.StartsWith("mono") && File.Exists("/proc/" + objP.Id + "/cmdline"))
+                    {
+                        name = File.ReadAllText("/proc/" + objP.Id + "/cmdline");
+                    }
+                    objPsTable.Rows.Add(name, objP.Id.ToString());
                 }
                 foreach (DataRow objR in objPsTable.Rows)
                 {
