@@ -55,6 +55,7 @@ namespace LocalShopHelper
                     {
                         Tools.Util.Question_msgbox("请输入用户名");
                         comboBox1.Focus();
+                        button1.Enabled = true;
                         return;
                     }
                     string upwd = textBox2.Text;
@@ -96,7 +97,7 @@ namespace LocalShopHelper
                             {
                                 utl.WriteValue("section" + maxnum, "key2", StringToBase64String(upwd));
                                 utl.WriteValue("section" + maxnum, "key3", 1);
-                                utl.WriteValue("section" + maxnum, "key4", 1);
+                                utl.WriteValue("section" + maxnum, "key4", autologin.Checked ? "1" : "");
                             }
                             else
                             {
