@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LocalShopHelper.Config;
+using LocalShopHelper.DBTools;
+using LocalShopHelper.Objects;
+using Xunit;
+
+namespace LocalShopHelper.Tests
+{
+    /// <summary>
+    /// The start: first-run choice, the close choice of cue, and login through its own handler.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FirstRunLastsUntilTheWizardEnds()
+        {
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");
+            object old = key.GetValue("QMS");
+            try
+            {
+                key.DeleteValue("QMS", false);
+                Assert.True(Program.FirstRun());
+                key.SetValue("QMS", "0");
+                Assert.True(Program.FirstRun());
+
+                // the wizard's last page: 完成
+                Sta(() =>
+                {
+                    step wizard = new step();
+                    Field(wizard, "page").SetValue(wizard, 2);
+                    Invoke(wizard, "btnNext_Click");
+                    wizard.Dispose();
+                });
+                Assert.False(Program.FirstRun());
+            }
+            finally
+            {
+                if (old == null) key.DeleteValue("QMS", false); else key.SetValue("QMS", old);
+                key.Close();
+            }
+        }
+
+        [Fact]
+        public void CloseChoiceIsWrittenAndReadBack()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(TempDir());
+            try
+            {
+                int tray = 0;
+                Sta(() =>
+                {
+                    cue c = new cue();
+                    c.info += () => tray++;
+                    ((CheckBox)Field(c, "cbRemember").GetValue(c)).Checked = true;
+                    Invoke(c, "btnOK_Click");
+                    c.Dispose();
+                });
+                Assert.Equal(1, tray);
+                var dic = new setxml().loadxml();
+                Assert.Equal(0, dic["close"]);
+                Assert.Equal(1, dic["remember"]);
+
+                new setxml().writexml("1", "0");
+                dic = new setxml().loadxml();
+                Assert.Equal(1, dic["close"]);
+                Assert.Equal(0, dic["remember"]);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
+        public void SeededBossLogsInAndWrongPasswordIsRefused()
+        {
+            string seed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileDb.db");
+            Assert.True(File.Exists(seed), "the seed FileDb.db is expected beside the tests");
+            string dir = TempDir();
+            string cwd = Directory.GetCurrentDirectory();
+            string oldDb = Appconfig.datasource;
+            Appconfig.datasource = Path.Combine(dir, "FileDb.db");
+            File.Copy(seed, Appconfig.datasource);
+            DBHelper._Dbconn = null;
+            Directory.SetCurrentDirectory(dir);   // QMIniFile.ini
+            try
+            {
+                Sta(() =>
+                {
+                    login f = new login();
+                    ((ComboBox)Field(f, "comboBox1").GetValue(f)).Text = "admin";
+                    TextBox pwd = (TextBox)Field(f, "textBox2").GetValue(f);
+                    Button button1 = (Button)Field(f, "button1").GetValue(f);
+
+                    pwd.Text = "wrong";
+                    Assert.Equal(1, ClosingDialogs(() => Invoke(f, "button1_Click")));   // 密码不正确
+                    Assert.Null(Program.MainFrm);
+                    Assert.True(button1.Enabled);
+
+                    pwd.Text = "";
+                    ((CheckBox)Field(f, "rememberpwd").GetValue(f)).Checked = true;
+                    Assert.Equal(0, ClosingDialogs(() => Invoke(f, "button1_Click")));
+                    Assert.NotNull(Program.MainFrm);
+                    Assert.Equal("admin", ClassUser.LoginedUser.uName);
+                    Assert.True(ClassUser.LoginedUser.IsBoss);
+                    // remember password alone: auto login stays off
+                    IniFile ini = new IniFile("QMIniFile.ini");
+                    string section = ini.GetSectionNames()[0];
+                    Assert.Equal("admin", ini.GetString(section, "key1", ""));
+                    Assert.Equal("1", ini.GetString(section, "key3", ""));
+                    Assert.Equal("", ini.GetString(section, "key4", ""));
+                    Program.MainFrm.Dispose();
+                    f.Dispose();
+                });
+            }
+            finally
+            {
+                Program.MainFrm = null;
+                if (DBHelper._Dbconn != null) DBHelper._Dbconn.Close();
+                DBHelper._Dbconn = null;
+                Appconfig.datasource = oldDb;
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        private static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        private static FieldInfo Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+        }
+
+        private static void Invoke(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action while a timer closes every message box it opens; returns how many.
+        /// </summary>
+        private static int ClosingDialogs(Action action)
+        {
+            int closed = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                {
+                    closed++;
+                    f.Close();
+                }
+            };
+            t.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                t.Dispose();
+            }
+            return closed;
+        }
+
+        private static void Sta(Action action)
+        {
+            Exception error = null;
+            Thread th = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            th.SetApartmentState(ApartmentState.STA);
+            th.Start();
+            th.Join();
+            if (error is TargetInvocationException) error = error.InnerException;
+            if (error != null) throw new Exception(error.Message, error);
+        }
+    }
+}
