@@ -19,13 +19,11 @@ namespace LocalShopHelper.Tests
         [Fact]
         public void FirstRunLastsUntilTheWizardEnds()
         {
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");
-            object old = key.GetValue("QMS");
+            object old = Qms(null);
             try
             {
-                key.DeleteValue("QMS", false);
                 Assert.True(Program.FirstRun());
-                key.SetValue("QMS", "0");
+                Qms("0");
                 Assert.True(Program.FirstRun());
 
                 // the wizard's last page: 完成
@@ -40,8 +38,22 @@ namespace LocalShopHelper.Tests
             }
             finally
             {
-                if (old == null) key.DeleteValue("QMS", false); else key.SetValue("QMS", old);
-                key.Close();
+                Qms(old);
+            }
+        }
+
+        /// <summary>
+        /// Sets (or with null deletes) QMS through a key of its own, closed at once: Mono keeps
+        /// each open key's own copy of the values. Returns the value before.
+        /// </summary>
+        private static object Qms(object value)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik"))
+            {
+                object before = key.GetValue("QMS");
+                if (value != null) key.SetValue("QMS", value);
+                else key.DeleteValue("QMS", false);
+                return before;
             }
         }
 
