@@ -21,6 +21,14 @@ namespace LocalShopHelper.Objects
         #endregion
         #region 预览打印相关，插件调用
         private GridppReport Report;
+        public PrintLargeBill(string modelName, BillBase bill)
+        {
+            bi = bill;
+            Report = new GridppReport();
+            Report.LoadFromFile(Application.StartupPath + @"\Report\" + modelName);
+            Report.Initialize += new _IGridppReportEvents_InitializeEventHandler(ReportInitialize);
+            Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+        }
         /// <summary>
         /// 单号
         /// </summary>
@@ -121,7 +129,7 @@ namespace LocalShopHelper.Objects
             }
             if (bliin.BType == BillType.Stock)
             {
-                string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, clients.clientname AS ClientName, dzfangan.FANGAN_name AS Sale,Changku.changkuname FROM  DJ_title LEFT OUTER JOIN Changku ON DJ_title.From_ID = Changku.ID LEFT OUTER JOIN clients ON DJ_title.To_ID = clients.id LEFT OUTER JOIN dzfangan ON DJ_title.FanganID = dzfangan.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
+                string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, gying.compeny AS ClientName, Changku.changkuname FROM  DJ_title LEFT OUTER JOIN gying ON DJ_title.From_ID = gying.ID LEFT OUTER JOIN Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
                 dsb = DBHelper.DBselect(sql, bliin.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
@@ -131,7 +139,7 @@ namespace LocalShopHelper.Objects
             }
             if (bliin.BType == BillType.StockReBack)
             {
-                string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, clients.clientname AS ClientName, dzfangan.FANGAN_name AS Sale,Changku.changkuname FROM  DJ_title LEFT OUTER JOIN Changku ON DJ_title.From_ID = Changku.ID LEFT OUTER JOIN clients ON DJ_title.To_ID = clients.id LEFT OUTER JOIN dzfangan ON DJ_title.FanganID = dzfangan.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
+                string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, gying.compeny AS ClientName, Changku.changkuname FROM  DJ_title LEFT OUTER JOIN gying ON DJ_title.From_ID = gying.ID LEFT OUTER JOIN Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
                 dsb = DBHelper.DBselect( sql, bliin.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
@@ -160,7 +168,7 @@ namespace LocalShopHelper.Objects
             }
             if (bliin.BType == BillType.backout)
             {
-                string sql = "SELECT     DJ_title.dj_pin as pm,DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, convert(nvarchar,DJ_title.dj_pin)+'/'+convert(nvarchar,DJ_title.printcount) as dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou,  DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man,  DJ_title.saleMan, Changku.changkuname AS ToWare FROM DJ_title LEFT OUTER JOIN  Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (6,7) and DJ_title.dj_pin=@dj_pin";
+                string sql = "SELECT     DJ_title.dj_pin as pm,DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin||'/'||DJ_title.printcount as dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou,  DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man,  DJ_title.saleMan, Changku.changkuname AS ToWare FROM DJ_title LEFT OUTER JOIN  Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (6,7) and DJ_title.dj_pin=@dj_pin";
                 dsb = DBHelper.DBselect( sql, bliin.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
