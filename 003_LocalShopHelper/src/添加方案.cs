@@ -43,11 +43,18 @@ namespace LocalShopHelper
             }
         }
 
-        private void dataGridView1_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        /// <summary>
+        /// 新填的一档默认从今天起一年内有效、启用
+        /// </summary>
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            e.Row.Cells["start"].Value = DateTime.Today.ToString("yyyy-MM-dd");
-            e.Row.Cells["end"].Value = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
-            e.Row.Cells["status"].Value = true;
+            DataGridViewRow r = dataGridView1.Rows[e.RowIndex];
+            if (!r.IsNewRow && r.Cells["start"].Value == null && r.Cells["id"].Value == null)
+            {
+                r.Cells["start"].Value = DateTime.Today.ToString("yyyy-MM-dd");
+                r.Cells["end"].Value = DateTime.Today.AddYears(1).ToString("yyyy-MM-dd");
+                r.Cells["status"].Value = true;
+            }
         }
 
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
