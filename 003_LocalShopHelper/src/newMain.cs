@@ -536,7 +536,7 @@ FROM         DJ_title LEFT OUTER JOIN
             loadShopinformation();
 
         }
-        private void loadShopinformation()
+        public void loadShopinformation()
         {
             DataTable dt = DBHelper.DBselect("select * from shopinformation");
             if (dt.Rows.Count > 0)
