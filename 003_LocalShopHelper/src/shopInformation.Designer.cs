@@ -174,14 +174,14 @@ namespace LocalShopHelper
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(31, 300);
+            this.label1.Location = new System.Drawing.Point(31, 335);
             this.label1.Name = "label1";
             this.label1.Text = "小票结尾：";
             this.label1.TabIndex = 0;
             // 
             // txtThanks
             // 
-            this.txtThanks.Location = new System.Drawing.Point(103, 296);
+            this.txtThanks.Location = new System.Drawing.Point(103, 331);
             this.txtThanks.Name = "txtThanks";
             this.txtThanks.Size = new System.Drawing.Size(319, 21);
             this.txtThanks.BorderColor = System.Drawing.Color.FromArgb(178, 178, 178);
@@ -192,7 +192,7 @@ namespace LocalShopHelper
             // 
             // btnSaveShop
             // 
-            this.btnSaveShop.Location = new System.Drawing.Point(103, 340);
+            this.btnSaveShop.Location = new System.Drawing.Point(103, 375);
             this.btnSaveShop.Name = "btnSaveShop";
             this.btnSaveShop.Size = new System.Drawing.Size(75, 25);
             this.btnSaveShop.Text = "保  存";
@@ -367,6 +367,7 @@ namespace LocalShopHelper
             this.dgvColumns.Name = "dgvColumns";
             this.dgvColumns.Size = new System.Drawing.Size(450, 250);
             this.dgvColumns.AllowUserToAddRows = false;
+            this.dgvColumns.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvColumns.AllowUserToDeleteRows = false;
             this.dgvColumns.AllowUserToResizeRows = false;
             this.dgvColumns.RowHeadersVisible = false;

@@ -18,7 +18,7 @@ namespace LocalShopHelper
         public shopInformation()
         {
             InitializeComponent();
-            shop.Size = new System.Drawing.Size(654, 290);
+            shop.Size = new System.Drawing.Size(654, 330);
             tabShop.Controls.Add(shop);
         }
 
