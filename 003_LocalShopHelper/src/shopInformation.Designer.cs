@@ -528,12 +528,12 @@ namespace LocalShopHelper
             // 
             this.colCnname.HeaderText = "显示名称";
             this.colCnname.Name = "colCnname";
-            this.colCnname.FillWeight = 50F;
             // 
             // colShow
             // 
             this.colShow.HeaderText = "显示";
             this.colShow.Name = "colShow";
+            this.colShow.FillWeight = 30F;
             // 
             // colField
             // 
