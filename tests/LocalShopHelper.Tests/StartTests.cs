@@ -92,14 +92,9 @@ namespace LocalShopHelper.Tests
         [Fact]
         public void SeededBossLogsInAndWrongPasswordIsRefused()
         {
-            string seed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileDb.db");
-            Assert.True(File.Exists(seed), "the seed FileDb.db is expected beside the tests");
             string dir = TempDir();
             string cwd = Directory.GetCurrentDirectory();
-            string oldDb = Appconfig.datasource;
-            Appconfig.datasource = Path.Combine(dir, "FileDb.db");
-            File.Copy(seed, Appconfig.datasource);
-            DBHelper._Dbconn = null;
+            TestDb.Fresh();
             Directory.SetCurrentDirectory(dir);   // QMIniFile.ini
             try
             {
@@ -134,9 +129,6 @@ namespace LocalShopHelper.Tests
             finally
             {
                 Program.MainFrm = null;
-                if (DBHelper._Dbconn != null) DBHelper._Dbconn.Close();
-                DBHelper._Dbconn = null;
-                Appconfig.datasource = oldDb;
                 Directory.SetCurrentDirectory(cwd);
             }
         }
