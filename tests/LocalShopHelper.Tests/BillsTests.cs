@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using LocalShopHelper.DBTools;
+using LocalShopHelper.Objects;
+using LocalShopHelper.Tools;
+using Xunit;
+
+namespace LocalShopHelper.Tests
+{
+    /// <summary>
+    /// Bill history, voiding and the large-bill print.
+    /// </summary>
+    public class BillsTests
+    {
+        /// <summary>
+        /// A fresh shop with one product (cost 3.00, price 5.00) and one supplier, the boss logged in.
+        /// </summary>
+        private static ProductInfo Shop()
+        {
+            TestDb.Fresh();
+            ClassUser.LoginedUser = new ClassUser(1, "admin", "", true, true);
+            DBHelper.ExecuteNonQuery("insert into product(pru_name,pru_pin,pru_saleprice,pru_inprice) values(@n,@p,@s,@i)", "钢笔", "P1", 500, 300);
+            DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,@m,@t,@a,@g)", "文具批发", "", "", "", 0);
+            return new ProductInfo(1);
+        }
+
+        private static BillBase Save(BillType t, int from, int to, int all, int paid, BillRow row)
+        {
+            BillBase b = new BillBase();
+            b.BType = t;
+            b.optname = "admin";
+            b.BusinessTime = DateTime.Now;
+            b.From_ID = from;
+            b.To_ID = to;
+            b.AllMoney = all;
+            b.discount = 100;
+            b.Active_s = paid;
+            b.CanKao = "";
+            b.sm = "";
+            b.Items.Add(row);
+            b.SaveBill();
+            return new BillBase(b.BillPin.ToString());
+        }
+
+        private static object Scalar(string sql)
+        {
+            return DBHelper.DBselect(sql).Rows[0][0];
+        }
+
+        [Fact]
+        public void VoidingASaleAndAPurchaseTakesStockCashAndBalancesBack()
+        {
+            ProductInfo pf = Shop();
+            // ten pens bought at 3.00 from the supplier, 10.00 of the 30.00 left owing
+            BillBase buy = Save(BillType.Stock, 1, 1, 3000, 1000, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+            // two sold to the default client for 10.00
+            BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
+            Assert.Equal(800, Convert.ToInt32(Scalar("select p_count from product_KC")));
+            Assert.Equal(-2000L, Convert.ToInt64(Scalar("select m from M")));
+            Assert.Equal(1000, Convert.ToInt32(Scalar("select Gmoney from gying")));
+
+            sale.SetToDisable();
+            Assert.Equal(1000, Convert.ToInt32(Scalar("select p_count from product_KC")));
+            Assert.Equal(-3000L, Convert.ToInt64(Scalar("select m from M")));
+
+            buy.SetToDisable();
+            Assert.Equal(0, Convert.ToInt32(Scalar("select p_count from product_KC")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select alljz from product_KC")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select m from M")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select Gmoney from gying")));
+            Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from DJ_title where status=1")));
+        }
+
+        [Fact]
+        public void HistoryListsTheBillsOfTheChosenGroup()
+        {
+            ProductInfo pf = Shop();
+            Save(BillType.Stock, 1, 1, 3000, 0, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+            Save(BillType.Sale, 1, 1, 500, 500, new BillRow(pf, 500, 0, 100, BillType.Sale, null));
+            Save(BillType.SaleReBack, 1, 1, 500, 500, new BillRow(pf, 500, 300, 100, BillType.SaleReBack, null));
+
+            BillStory story = new BillStory();
+            GridViewControl grid = (GridViewControl)typeof(BillStory).GetField("gridViewControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(story);
+            System.Windows.Forms.ComboBox group = (System.Windows.Forms.ComboBox)typeof(BillStory).GetField("comboBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(story);
+
+            story.BillStory_GotFocus();
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("默认客户", grid.Rows[0].Cells[4].Value);
+
+            group.SelectedIndex = 1;
+            story.Search(1);
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("文具批发", grid.Rows[0].Cells[3].Value);
+        }
+
+        [Fact]
+        public void LargeBillOfAPurchaseNamesTheSupplier()
+        {
+            ProductInfo pf = Shop();
+            BillBase buy = Save(BillType.Stock, 1, 1, 3000, 0, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+
+            PrintLargeBill print = new PrintLargeBill("采购进货单.qmr", buy);
+            print.Print_DataGridView();
+
+            grproLib.GridppReport report = (grproLib.GridppReport)typeof(PrintLargeBill).GetField("Report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(print);
+            Assert.Equal("文具批发", report.ControlByName("clinetname").AsStaticBox.Text);
+            Assert.Equal("店面", report.ControlByName("cangku").AsStaticBox.Text);
+            Assert.Equal(1, Convert.ToInt32(Scalar("select printcount from DJ_title")));
+        }
+    }
+}
