@@ -226,6 +226,7 @@ namespace LocalShopHelper
                         if (row.ThisInfo.id == Pf.id)
                         {
                             this.gridViewControl1.Rows.RemoveAt(row.Index);
+                            break;
                         }
                     }
                 }

@@ -71,6 +71,7 @@ namespace LocalShopHelper
         /// </summary>
         private void loadUserColnms()
         {
+            dataGridView1.CellContentClick -= new DataGridViewCellEventHandler(dataGridView1_CellContentClick);
             dataGridView1.CellContentClick += new DataGridViewCellEventHandler(dataGridView1_CellContentClick);
             // Users who are not boss lose the cost report, stock count, category adding, disabling
             // and product adding.
@@ -516,7 +517,7 @@ namespace LocalShopHelper
             strsql += " group by product.pru_type, product.pru_name, product.pru_pin, product.pru_DW, product.pru_inprice";
             Form fm = new Form();
             ckname = changkulistbox2.Text;
-            kcjz p2 = new kcjz(strsql, ckname);
+            CostReport p2 = new CostReport(strsql, ckname);
             fm.Controls.Add(p2);
             p2.Dock = DockStyle.Fill;
             fm.Icon = this.Parent.FindForm().Icon;

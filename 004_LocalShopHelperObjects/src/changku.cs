@@ -126,9 +126,9 @@ namespace LocalShopHelper.Objects
                     _qiyoung = true;
                     return false;
                 }
-            // At least one other enabled row besides this one must exist. Otherwise nothing is
-            // written.
-            if (Convert.ToInt32(DBHelper.DBselect("select count(*) from [changku] where [id]<>@i and status=1", Kid).Rows[0][0]) == 0)
+            // When disabling, at least one other enabled row besides this one must exist.
+            // Otherwise nothing is written.
+            if (!_qiyoung && Convert.ToInt32(DBHelper.DBselect("select count(*) from [changku] where [id]<>@i and status=1", Kid).Rows[0][0]) == 0)
             {
                 Util.Error_msgbox("必需至少有一个启用的仓库或店面");
                 _qiyoung = true;
