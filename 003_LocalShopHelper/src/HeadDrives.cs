@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 
 using System.ComponentModel;
+using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 
 
 using System.Windows.Forms;
 using System.Windows.Forms;
+using LocalShopHelper.DBTools;
 using LocalShopHelper.Tools;
 namespace LocalShopHelper 
 {
@@ -29,6 +32,11 @@ namespace LocalShopHelper
         public HeadDrives()
         {
             InitializeComponent();
+            searchText1.Text = "";
+            comboBox1.SelectedIndex = 0;
+            comboBox1.SelectedIndexChanged += new EventHandler(this.searchText1_IcoOnClick);
+            toolPages1.PageChenged += new PageChengEvent(this.search);
+            this.Load += new EventHandler(this.searchText1_IcoOnClick);
         }
 
         /// <summary>
@@ -37,7 +45,37 @@ namespace LocalShopHelper
         /// </summary>
         private void searchText1_IcoOnClick(object sender, EventArgs e)
         {
+            search(1);
+        }
 
+        /// <summary>
+        /// 按产品名、编码或硬件码查找，"库存"只列未售出的硬件码。
+        /// 盘点模式下按硬件码精确查找，找到的行加到列表里，便于逐个扫码核对。
+        /// </summary>
+        private void search(int page)
+        {
+            string sql = "SELECT product.pru_name, productCode.Pcode, gying.compeny, productCode.status FROM productCode LEFT OUTER JOIN product ON productCode.proid = product.ID LEFT OUTER JOIN gying ON productCode.gyid = gying.ID";
+            if (checkBox1.Checked)
+                sql += " WHERE productCode.Pcode = @key";
+            else
+                sql += " WHERE (product.pru_name like @key or product.pru_pin like @key or productCode.Pcode like @key)";
+            if (comboBox1.SelectedIndex == 0)
+                sql += " and productCode.status = 0";
+            SQLiteCommand cmd = DBHelper.MakeCommand(sql + " order by product.pru_name, productCode.Pcode", checkBox1.Checked ? searchText1.Text.Trim() : "%" + searchText1.Text.Trim() + "%");
+            if (checkBox1.Checked)
+            {
+                foreach (DataRow dr in DBHelper.DBselect(cmd).Rows)
+                    gridViewControl1.Rows.Add(dr[0], dr[1], dr[2], Convert.ToInt32(dr[3]) == 0 ? "在库" : "已售出");
+                searchText1.Text = "";
+                toolStripLabel1.Text = "已扫" + gridViewControl1.Rows.Count + "个";
+                return;
+            }
+            int pagesize = 20;
+            gridViewControl1.Rows.Clear();
+            foreach (DataRow dr in DBHelper.DBselect(cmd, pagesize, page).Rows)
+                gridViewControl1.Rows.Add(dr[0], dr[1], dr[2], Convert.ToInt32(dr[3]) == 0 ? "在库" : "已售出");
+            toolPages1.TablePages = DBHelper.pages(cmd, pagesize);
+            toolStripLabel1.Text = "共" + DBHelper.DBselect(cmd).Rows.Count + "个";
         }
 
         protected override void Dispose(bool disposing)

@@ -20,6 +20,8 @@ namespace LocalShopHelper
         private TabPage tabPage3;
         private TabPage tabPage4;
         private TabPage tabPage6;
+        private TabPage tabPage7;
+        private HeadDrives headDrives1;
 
         protected override void Dispose(bool disposing)
         {
@@ -39,6 +41,7 @@ namespace LocalShopHelper
             this.tabPage3 = new TabPage();
             this.tabPage4 = new TabPage();
             this.tabPage6 = new TabPage();
+            this.tabPage7 = new TabPage();
             this.productHome1 = new productHome();
             this.productHome1.IsOnlyHave = false;
             this.tabPage1.SuspendLayout();
@@ -71,12 +74,16 @@ namespace LocalShopHelper
             this.tabPage6.TabIndex = 5;
             this.tabPage6.Text = "产品拆分";
             this.tabPage6.UseVisualStyleBackColor = true;
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Text = "硬件码";
+            this.tabPage7.UseVisualStyleBackColor = true;
             this.productHome1.Dock = DockStyle.Fill;
             this.productHome1.Location = new Point(3, 3);
             this.productHome1.Name = "productHome1";
             this.productHome1.Size = new Size(186, 56);
             this.productHome1.TabIndex = 0;
             this.Controls.Add((Control) this.tabPage1);
+            this.Controls.Add((Control) this.tabPage7);
             if (DBHelper.DBselect("select id from Changku where status=1").Rows.Count > 1)
                 this.Controls.Add((Control) this.tabPage3);
             if (ClassUser.LoginedUser.IsBoss)
@@ -149,6 +156,14 @@ namespace LocalShopHelper
                         this.tabPage4.Controls.Add((Control) this.goodsInandReback2);
                     }
                     Program.MainFrm.BillTypeSelectIndex = BillType.库存校准表;
+                    break;
+                case "硬件码":
+                    if (this.headDrives1 == null)
+                    {
+                        this.headDrives1 = new HeadDrives();
+                        this.headDrives1.Dock = DockStyle.Fill;
+                        this.tabPage7.Controls.Add((Control) this.headDrives1);
+                    }
                     break;
                 case "产品拆分":
                     if (this.goodsInandReback3 == null)
