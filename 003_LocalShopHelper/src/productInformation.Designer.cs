@@ -256,7 +256,7 @@ namespace LocalShopHelper
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(400, 330);
+            this.button1.Location = new System.Drawing.Point(400, 322);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(70, 25);
             this.button1.TabIndex = 14;
