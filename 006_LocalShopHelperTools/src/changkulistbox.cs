@@ -95,7 +95,10 @@ namespace LocalShopHelper.Tools
 
         private void listBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // ItemCheck comes before the box changes; the new state is read after it.
+            // ItemCheck comes before the box changes; the new state is read after it. Mono also
+            // raises it while LoadChangku fills the list, before there is a handle to invoke on.
+            if (!IsHandleCreated)
+                return;
             BeginInvoke(new MethodInvoker(delegate
             {
                 textBox1.Text = GetNames();
