@@ -60,8 +60,8 @@ namespace LocalShopHelper
             {
                 // The pop-up is created once and reused on later clicks.
                 abc = new CpPoubWindow(ca);
+                ca.choosedC += new DeClient(ca_choosedC);
             }
-            ca.choosedC += new DeClient(ca_choosedC);
             ca.Bigref();
             abc.Show(this);
             abc.Size = new System.Drawing.Size(600, 300);
@@ -110,6 +110,7 @@ namespace LocalShopHelper
                 {
                     classClient c = new classClient(cty.Rows[0]);
                     textBox1.Text = c.CName;
+                    this.TClient = c;
                     if (Cselected != null) Cselected(c);
                 }
                 else

@@ -514,8 +514,8 @@ namespace LocalShopHelper.Objects
                         foreach (string s in b.PCodes)
                         {
                             // Every serial code is linked to the bill. Its status in productCode
-                            // then follows the bill: sold is 1, returned is 0 at the target
-                            // warehouse, a transfer moves the warehouse, a purchase creates the
+                            // then follows the bill: sold is 1, returned is 0 at the sale's
+                            // warehouse (From_ID), a transfer moves the warehouse, a purchase creates the
                             // code and a purchase return deletes it.
                             DBHelper.ExecuteNonQuery("insert into BillProductCode (BillPin,ProductID,ProduceCode) values (@BillPin,@ProductID,@ProduceCode)", this.BillPin,b.Pid,s);
                             switch (BType)
@@ -524,7 +524,7 @@ namespace LocalShopHelper.Objects
                                     DBHelper.ExecuteNonQuery("update [productCode] set [status]=1 where [Pcode]=@p", s);
                                     break;
                                 case BillType.SaleReBack:
-                                    DBHelper.ExecuteNonQuery("update [productCode] set [status]=0,[ckid]=@cid where [Pcode]=@p", To_ID, s);
+                                    DBHelper.ExecuteNonQuery("update [productCode] set [status]=0,[ckid]=@cid where [Pcode]=@p", From_ID, s);
                                     break;
                                 case BillType.backout:
                                     break;
