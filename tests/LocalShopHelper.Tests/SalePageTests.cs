@@ -34,7 +34,8 @@ namespace LocalShopHelper.Tests
 
         /// <summary>
         /// A fresh shop with products A (10.00, cost 6.00, 10% commission) and B (25.50, cost
-        /// 15.00) bought in (10 and 5), a member with a balance of 100.00, and the sale page shown.
+        /// 15.00) bought in (10 and 5), a member with a balance of 100.00 under a scheme of 90%,
+        /// and the sale page shown.
         /// </summary>
         static saleOut Setup(Form f)
         {
@@ -47,7 +48,8 @@ namespace LocalShopHelper.Tests
             stock.Items.Add(new BillRow(a, 600, 0, 1000, BillType.Stock, null));
             stock.Items.Add(new BillRow(b, 1500, 0, 500, BillType.Stock, null));
             Assert.True(stock.SaveBill());
-            DBHelper.ExecuteNonQuery("insert into clients(clientname,clienttype,clientjf,clientcard,clienttel,arrear,usePrice) values(@n,@t,0,@c,@p,10000,0)", "张三", classClient.DefaultClient.Ctype, "8001", "13800000000");
+            DBHelper.ExecuteNonQuery("insert into dzfangan(FANGAN_name,mark,fantype,zhekou) values(@n,'',0,90)", "会员");
+            DBHelper.ExecuteNonQuery("insert into clients(clientname,clienttype,clientjf,clientcard,clienttel,arrear,usePrice) values(@n,@t,0,@c,@p,10000,0)", "张三", Int("select max(ID) from dzfangan"), "8001", "13800000000");
             member = Int("select max(id) from clients");
             saleOut so = new saleOut { Dock = DockStyle.Fill };
             f.Controls.Add(so);
@@ -63,9 +65,8 @@ namespace LocalShopHelper.Tests
             so.AddProduct("6901");
             so.AddProduct("6902");
             sale1 = so.SaveBill();
-            // Member at 90%: one A.
+            // Member at its scheme's 90%: one A.
             so.SetClient(new classClient(member));
-            so.textDiscount.Text = "90";
             so.AddProduct("6901");
             sale2 = so.SaveBill();
             // The member returns that A.
@@ -94,7 +95,7 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(4550, Int("select money from clashTable where classType=1 and make=@p", sale1.ToString()));
 
                 so.SetClient(new classClient(member));
-                so.textDiscount.Text = "90";
+                Assert.Equal("90", so.textDiscount.Text);
                 so.AddProduct("6901");
                 long sale2 = so.SaveBill();
                 Assert.Equal(900, Int("select Zhongjinger from DJ_title where dj_pin=@p", sale2));
