@@ -25,8 +25,8 @@ namespace LocalShopHelper
 
         private void saleOut_Load(object sender, EventArgs e)
         {
-            // The shop front (changkutype 1) comes first.
-            DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype desc,ID");
+            // The shop front (changkutype 0, as changku.SetDianmian writes it) comes first.
+            DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype,ID");
             comboWare.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
@@ -89,36 +89,59 @@ namespace LocalShopHelper
         }
 
         /// <summary>
-        /// 加入一个产品，已在单中则数量加一
+        /// 加入一个产品，已在单中则数量加一（管理串码的产品数量随串码）
         /// </summary>
-        public void AddProduct(ProductInfo pf)
+        public BillRow AddProduct(ProductInfo pf)
         {
             foreach (BillRow r in gridViewControl1.Rows)
             {
                 if (r.Pid == pf.id)
                 {
-                    r.ProductCount = r.ProductCount + 100;
-                    return;
+                    if (!pf.needcode)
+                    {
+                        r.ProductCount = r.ProductCount + 100;
+                    }
+                    return r;
                 }
             }
             BillRow row = new BillRow(pf, ThisBillType, new Allset(SumAll));
             row.PriceInt = ClientPrice(pf);
             gridViewControl1.Rows.Add(row);
             SumAll(-1, 0);
+            return row;
         }
 
         /// <summary>
-        /// 按条码或编码查找产品
+        /// 按条码、编码或串码查找产品
         /// </summary>
         public bool AddProduct(string txm)
         {
             DataTable dt = DBHelper.DBselect("select * from product where pru_statu=1 and (pru_txm=@t or pru_pin=@t)", txm);
+            if (dt.Rows.Count > 0)
+            {
+                ProductInfo pf = new ProductInfo(dt.Rows[0]);
+                if (pf.needcode)
+                {
+                    Util.Question_msgbox("“" + pf.pru_name + "”管理串码，请输入串码！");
+                    return false;
+                }
+                AddProduct(pf);
+                return true;
+            }
+            // A serial code: a sale takes one in stock in this warehouse, a return one sold.
+            int ware = comboWare.SelectedItem == null ? 0 : ((changku)comboWare.SelectedItem).Kid;
+            dt = DBHelper.DBselect("select proid from productCode where Pcode=@c and status=@s and (@s=1 or ckid=@w)", txm, ThisBillType == BillType.Sale ? 0 : 1, ware);
             if (dt.Rows.Count == 0)
             {
-                Util.Question_msgbox("没有找到条码或编码为“" + txm + "”的产品！");
+                Util.Question_msgbox("没有找到条码、编码或串码为“" + txm + "”的产品！");
                 return false;
             }
-            AddProduct(new ProductInfo(dt.Rows[0]));
+            BillRow row = AddProduct(new ProductInfo(Convert.ToInt32(dt.Rows[0][0])));
+            if (!row.PCodes.Contains(txm))
+            {
+                row.PCodes.Add(txm);
+                row.ProductCount = row.PCodes.Count * 100;
+            }
             return true;
         }
 

@@ -117,6 +117,36 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
+        public void SerialCode_SoldAndReturned_BackInTheSaleWarehouse()
+        {
+            using (Form f = new Form())
+            {
+                saleOut so = Setup(f);
+                ProductInfo phone = Product("手机", "6909", 100000, 80000, 0, 0);
+                DBHelper.ExecuteNonQuery("update product set needcode=1 where ID=@i", phone.id);
+                BillRow r = new BillRow(new ProductInfo(phone.id), 80000, 0, 100, BillType.Stock, null);
+                r.PCodes.Add("SN001");
+                r.ProductCount = 100;
+                BillBase stock = new BillBase { BType = BillType.Stock, optname = "admin", BusinessTime = DateTime.Now, To_ID = ware, CanKao = "", sm = "" };
+                stock.Items.Add(r);
+                Assert.True(stock.SaveBill());
+
+                // Sold to the member and returned by it: the code goes back to the warehouse,
+                // not under the client's id.
+                so.SetClient(new classClient(member));
+                Assert.True(so.AddProduct("SN001"));
+                Assert.Equal("900.00", so.labelAll.Text);
+                so.SaveBill();
+                Assert.Equal(1, Int("select status from productCode where Pcode='SN001'"));
+                so.radioBack.Checked = true;
+                Assert.True(so.AddProduct("SN001"));
+                so.SaveBill();
+                Assert.Equal(0, Int("select status from productCode where Pcode='SN001'"));
+                Assert.Equal(ware, Int("select ckid from productCode where Pcode='SN001'"));
+            }
+        }
+
+        [Fact]
         public void SalesReports_TotalThoseBills()
         {
             using (Form f = new Form())
