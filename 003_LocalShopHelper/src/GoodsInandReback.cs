@@ -318,14 +318,14 @@ namespace LocalShopHelper
             f.Controls.Add(pi);
             f.BackColor = Color.WhiteSmoke;
             f.StartPosition = FormStartPosition.CenterScreen;
-            pi.AllAddOK += delegate
-            {
-                // saveP does not read back the new ID, so a product without one is the newest.
-                int id = pi.cp != null && pi.cp.id > 0 ? pi.cp.id : Convert.ToInt32(DBHelper.DBselect("select max([ID]) from [product]").Rows[0][0]);
-                f.Close();
-                AddAndSetCodes(new ProductInfo(id));
-            };
+            pi.Txm = txm;
+            bool added = false;
+            pi.AllAddOK += delegate { added = true; };
             f.ShowDialog();
+            if (added)
+            {
+                AddAndSetCodes(new ProductInfo(pi.cp.id));
+            }
         }
 
         private void searchText1_TextPressEnter(object sender, EventArgs e)
