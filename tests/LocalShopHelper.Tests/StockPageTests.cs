@@ -120,7 +120,7 @@ namespace LocalShopHelper.Tests
                 int ware, gy;
                 long pin;
                 Buy(f, out a, out c, out ware, out gy, out pin);
-                DBHelper.ExecuteNonQuery("insert into Changku(changkuname,status,changkutype) values(@n,1,0)", "二号仓");
+                DBHelper.ExecuteNonQuery("insert into Changku(changkuname,status,changkutype) values(@n,1,1)", "二号仓");
                 int ware2 = Int("select max(ID) from Changku");
                 string ware1Name = DBHelper.DBselect("select changkuname from Changku where ID=@i", ware).Rows[0][0].ToString();
 
