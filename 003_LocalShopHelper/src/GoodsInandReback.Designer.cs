@@ -334,7 +334,7 @@ namespace LocalShopHelper
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(388, 12);
+            this.label8.Location = new System.Drawing.Point(410, 12);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(29, 12);
             this.label8.TabIndex = 5;

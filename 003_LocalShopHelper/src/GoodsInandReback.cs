@@ -63,11 +63,13 @@ namespace LocalShopHelper
                     label1.Text = "供应商：";
                     label2.Text = "入库仓库：";
                     label6.Text = "本次付款：";
+                    label7.Text = "欠款：";
                     break;
                 case BillType.StockReBack:
                     label1.Text = "供应商：";
                     label2.Text = "出库仓库：";
                     label6.Text = "本次收款：";
+                    label7.Text = "冲减欠款：";
                     break;
                 case BillType.Jump:
                     label1.Text = "调出仓库：";
