@@ -36,7 +36,7 @@ namespace LocalShopHelper
             txbName.Text = client.CName;
             txbCardNo.Text = client.CNo;
             txtPhone.Text = client.CPhone;
-            comboBox1.SelectedValue = client.Ctype;
+            comboBox1.SelectedValue = (long)client.Ctype;
             textBoxjf.Text = client.JF.ToString();
             // Arrear is stored in hundredths and shown in yuan: 1250 displays as 12.5.
             int arrear = Convert.ToInt32(DBHelper.DBselect("select arrear from clients where id = @id", Cid).Rows[0][0]);
@@ -218,7 +218,7 @@ namespace LocalShopHelper
                     cli.ID = id;
                     cli.arrear = Util.anyToint100(value);
                     DBHelper.ExecuteNonQuery("insert into incomlist(inMoney,endmoney,inTime,clientid,payfor,largessID,jzid" +
-                                                ") values(@money,@endmoney,@time,@cid,@pay,@lid,@jid)", value * 100, endmtwo, DateTime.Now, id, "充值",lid,jzid);
+                                                ") values(@money,@endmoney,@time,@cid,@pay,@lid,@jid)", value * 100, cli.arrear, DateTime.Now, id, "充值",lid,jzid);
                     messges = "充值：" + value + " 元.";
 
                 }
