@@ -182,12 +182,10 @@ namespace LocalShopHelper
         }
 
         /// <summary>
-        /// An empty or unparsable amount leaves result at 0, so the debt is saved as zero.
+        /// An empty or unparsable amount gives 0, so the debt is saved as zero.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            double result;
-            double.TryParse(this.textbox1.Text, out result);
             ClassProver classProver = new ClassProver();
             classProver._compeny = this.txtPrName.Text.Trim();
             // A blank company name keeps the dialog open and saves nothing.
@@ -201,9 +199,9 @@ namespace LocalShopHelper
                 classProver._man = this.txtPrMan.Text.Trim();
                 classProver._tel = this.txtPrTel.Text.Trim();
                 classProver.Adress = this.txtPrAdress.Text.Trim();
-                // The debt is stored as an int in hundredths, truncated toward zero: 12.5 becomes
-                // 1250, and 0.019 becomes 1.
-                classProver.money = (int) (result * 100.0);
+                // The debt is stored as an int in hundredths, rounded: 12.5 becomes 1250, and
+                // 0.29 becomes 29.
+                classProver.money = Util.anyToint100(this.textbox1.Text);
                 if (classProver.add())
                 {
                     Util.Question_msgbox("添加成功。");
