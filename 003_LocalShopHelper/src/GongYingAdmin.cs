@@ -566,6 +566,8 @@ namespace LocalShopHelper
             PayToGyingLog log = new PayToGyingLog();
             log.F(1);
             log.ShowDialog();
+            // A reversed payment puts the amount back on the supplier's balance.
+            this.loadProver();
         }
         private void 修改ToolStripMenuItem_Click(object sender, EventArgs e)
         {

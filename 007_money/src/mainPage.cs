@@ -78,6 +78,8 @@ namespace money
             }
             // 修改、删除要先点选科目
             gridViewControl2.CurrentCell = null;
+            txtName.Text = "";
+            txtTypeSm.Text = "";
         }
 
         private void toolPages1_PageChenged(int page)

@@ -71,6 +71,10 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(0, Num("select m from M"));
                 Assert.Equal(0, Num("select status from clashTable"));
                 Assert.Equal(0, Num("select Status from PayToGyingLog"));
+                // the supplier list shows it once its log closes
+                Assert.Equal("20.57", grid.Rows[0].Cells[4].Value);
+                Assert.Equal(1, Dialogs(() => Invoke(g, "toolStripButton1_Click_1"), null));
+                Assert.Equal("80.57", grid.Rows[0].Cells[4].Value);
                 log.Dispose();
                 g.Dispose();
                 mp.FindForm().Dispose();
