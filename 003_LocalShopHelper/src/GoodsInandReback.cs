@@ -116,10 +116,11 @@ namespace LocalShopHelper
                 }
             }
             if (comboBox1.SelectedIndex < 0 && comboBox1.Items.Count > 0) comboBox1.SelectedIndex = 0;
-            if (comboBox2.SelectedIndex < 0 && comboBox2.Items.Count > 0)
+            if (comboBox2.SelectedIndex < 0 && comboBox2.Items.Count > 0) comboBox2.SelectedIndex = 0;
+            if (_billType == BillType.Jump && comboBox2.Items.Count > 1 && comboBox2.SelectedIndex == comboBox1.SelectedIndex)
             {
-                // A transfer goes to another warehouse, so its target starts at the second one.
-                comboBox2.SelectedIndex = _billType == BillType.Jump && comboBox2.Items.Count > 1 ? 1 : 0;
+                // A transfer goes to another warehouse.
+                comboBox2.SelectedIndex = comboBox1.SelectedIndex == 0 ? 1 : 0;
             }
         }
 
