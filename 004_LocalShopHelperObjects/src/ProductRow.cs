@@ -111,10 +111,10 @@ namespace LocalShopHelper.Objects
             // gives "2.50 kg".
             pcount.Value = (count * 0.01).ToString("0.00") + ' ' + ThisInfo.pru_DW;
             pcount.LinkBehavior = LinkBehavior.HoverUnderline;
-            // Link colors take the name cell's fore color, so the count looks like plain text
-            // until hovered.
-            pcount.LinkColor = name.Style.ForeColor;
-            pcount.VisitedLinkColor = name.Style.ForeColor;
+            // Link colors take the window text color, so the count looks like plain text until
+            // hovered (the name cell's own fore color is empty, which Mono draws invisible).
+            pcount.LinkColor = System.Drawing.SystemColors.WindowText;
+            pcount.VisitedLinkColor = System.Drawing.SystemColors.WindowText;
             this.Cells.Add(pcount);
             this.saleprice = new System.Windows.Forms.DataGridViewTextBoxCell();
             this.Cells.Add(saleprice);
