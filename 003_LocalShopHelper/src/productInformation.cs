@@ -53,6 +53,7 @@ namespace LocalShopHelper
                 TextBox t = new textbox();
                 t.Location = new Point(575, y);
                 t.Size = new Size(140, 21);
+                t.TabIndex = 20 + userBoxes.Count;
                 this.Controls.Add(l);
                 this.Controls.Add(t);
                 userBoxes.Add(c.BaseName, t);
