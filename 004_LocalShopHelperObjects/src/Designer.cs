@@ -164,7 +164,7 @@ namespace LocalShopHelper.Objects
                 }
                 using (SolidBrush drawBrush = new SolidBrush(Color.Black))
                 {
-                    e.Graphics.DrawString(n, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * numline));
+                    e.Graphics.DrawString(n, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * numline), new StringFormat(StringFormatFlags.NoClip));
                 }
                 //换到下一行
                 for (int i = 0; i < numline; i++)
@@ -216,7 +216,7 @@ namespace LocalShopHelper.Objects
           }
           using (SolidBrush drawBrush = new SolidBrush(Color.Black))
           {
-              e.Graphics.DrawString(shopAddress, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * head));
+              e.Graphics.DrawString(shopAddress, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * head), new StringFormat(StringFormatFlags.NoClip));
           }
           //换到下一行
           for (int i = 0; i < head; i++)
@@ -235,7 +235,7 @@ namespace LocalShopHelper.Objects
           }
           using (SolidBrush drawBrush = new SolidBrush(Color.Black))
           {
-              e.Graphics.DrawString(footTip, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * foot));
+              e.Graphics.DrawString(footTip, RowFont, drawBrush, new Rectangle((int)left, (int)(top), endwidth, (int)height * foot), new StringFormat(StringFormatFlags.NoClip));
           }
           //换到下一行
           for (int i = 0; i < foot; i++)

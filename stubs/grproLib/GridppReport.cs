@@ -90,9 +90,13 @@ namespace grproLib
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Drawn in points: Mono's printer graphics do not scale its default unit to the page.
+            // MarginBounds is in hundredths of an inch, a point 1/72 inch.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             Font font = new Font("宋体", 9);
             float lineHeight = font.GetHeight(e.Graphics) + 2;
-            RectangleF area = e.MarginBounds;
+            Rectangle m = e.MarginBounds;
+            RectangleF area = new RectangleF(m.X * 0.72f, m.Y * 0.72f, m.Width * 0.72f, m.Height * 0.72f);
             float y = area.Top;
             if (!headerPrinted)
             {
@@ -123,7 +127,8 @@ namespace grproLib
         {
             for (int i = 0; i < cells.Count; i++)
             {
-                g.DrawString(cells[i], font, Brushes.Black, new RectangleF(x + i * colWidth, y, colWidth, font.GetHeight(g) + 2));
+                // NoClip: Mono's printing drops text clipped to a rectangle.
+                g.DrawString(cells[i], font, Brushes.Black, new RectangleF(x + i * colWidth, y, colWidth, font.GetHeight(g) + 2), new StringFormat(StringFormatFlags.NoClip));
             }
         }
 
