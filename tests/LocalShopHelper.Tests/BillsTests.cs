@@ -1,11 +1,11 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using LocalShopHelper.Tools;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -44,11 +44,6 @@ namespace LocalShopHelper.Tests
             return new BillBase(b.BillPin.ToString());
         }
 
-        private static object Scalar(string sql)
-        {
-            return DBHelper.DBselect(sql).Rows[0][0];
-        }
-
         [Fact]
         public void VoidingASaleAndAPurchaseTakesStockCashAndBalancesBack()
         {
@@ -57,20 +52,20 @@ namespace LocalShopHelper.Tests
             BillBase buy = Save(BillType.Stock, 1, 1, 3000, 1000, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
             // two sold to the default client for 10.00
             BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
-            Assert.Equal(800, Convert.ToInt32(Scalar("select p_count from product_KC")));
-            Assert.Equal(-2000L, Convert.ToInt64(Scalar("select m from M")));
-            Assert.Equal(1000, Convert.ToInt32(Scalar("select Gmoney from gying")));
+            Assert.Equal(800, Int("select p_count from product_KC"));
+            Assert.Equal(-2000L, Long("select m from M"));
+            Assert.Equal(1000, Int("select Gmoney from gying"));
 
             sale.SetToDisable();
-            Assert.Equal(1000, Convert.ToInt32(Scalar("select p_count from product_KC")));
-            Assert.Equal(-3000L, Convert.ToInt64(Scalar("select m from M")));
+            Assert.Equal(1000, Int("select p_count from product_KC"));
+            Assert.Equal(-3000L, Long("select m from M"));
 
             buy.SetToDisable();
-            Assert.Equal(0, Convert.ToInt32(Scalar("select p_count from product_KC")));
-            Assert.Equal(0L, Convert.ToInt64(Scalar("select alljz from product_KC")));
-            Assert.Equal(0L, Convert.ToInt64(Scalar("select m from M")));
-            Assert.Equal(0, Convert.ToInt32(Scalar("select Gmoney from gying")));
-            Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from DJ_title where status=1")));
+            Assert.Equal(0, Int("select p_count from product_KC"));
+            Assert.Equal(0L, Long("select alljz from product_KC"));
+            Assert.Equal(0L, Long("select m from M"));
+            Assert.Equal(0, Int("select Gmoney from gying"));
+            Assert.Equal(2, Int("select count(*) from DJ_title where status=1"));
         }
 
         [Fact]
@@ -82,8 +77,8 @@ namespace LocalShopHelper.Tests
             Save(BillType.SaleReBack, 1, 1, 500, 500, new BillRow(pf, 500, 300, 100, BillType.SaleReBack, null));
 
             BillStory story = new BillStory();
-            GridViewControl grid = (GridViewControl)typeof(BillStory).GetField("gridViewControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(story);
-            System.Windows.Forms.ComboBox group = (System.Windows.Forms.ComboBox)typeof(BillStory).GetField("comboBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(story);
+            GridViewControl grid = Get<GridViewControl>(story, "gridViewControl1");
+            System.Windows.Forms.ComboBox group = Get<System.Windows.Forms.ComboBox>(story, "comboBox1");
 
             story.BillStory_GotFocus();
             Assert.Equal(2, grid.Rows.Count);
@@ -104,10 +99,10 @@ namespace LocalShopHelper.Tests
             PrintLargeBill print = new PrintLargeBill("采购进货单.qmr", buy);
             print.Print_DataGridView();
 
-            grproLib.GridppReport report = (grproLib.GridppReport)typeof(PrintLargeBill).GetField("Report", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(print);
+            grproLib.GridppReport report = Get<grproLib.GridppReport>(print, "Report");
             Assert.Equal("文具批发", report.ControlByName("clinetname").AsStaticBox.Text);
             Assert.Equal("店面", report.ControlByName("cangku").AsStaticBox.Text);
-            Assert.Equal(1, Convert.ToInt32(Scalar("select printcount from DJ_title")));
+            Assert.Equal(1, Int("select printcount from DJ_title"));
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -14,52 +13,18 @@ namespace LocalShopHelper.Tests
     /// </summary>
     public class ClientTests
     {
-        static T Ctl<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Calls a handler while a timer answers every message box with No, as a user would
-        /// (for newClientAdd's "是否继续添加？" that closes the dialog).
-        /// </summary>
-        static void ClickAnswerNo(object form, string handler)
-        {
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.No;
-                }
-            };
-            t.Start();
-            try { Click(form, handler); } finally { t.Stop(); t.Dispose(); }
-        }
-
-        static int Int(string sql, params object[] p)
-        {
-            return Convert.ToInt32(DBHelper.DBselect(sql, p).Rows[0][0]);
-        }
-
         /// <summary>
         /// A scheme with one bonus tier, saved through 添加方案; returns its id.
         /// </summary>
         static int SchemeWithTier(int pay, int give)
         {
             添加方案 fan = new 添加方案();
-            Ctl<TextBox>(fan, "txtName").Text = "金卡";
-            DataGridView g = Ctl<DataGridView>(fan, "dataGridView1");
+            Get<TextBox>(fan, "txtName").Text = "金卡";
+            DataGridView g = Get<DataGridView>(fan, "dataGridView1");
             g.Rows.Add(pay, give, DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"), true, null);
             bool saved = false;
             fan.projectadded += () => saved = true;
-            Click(fan, "btnOk_Click");
+            Invoke(fan, "btnOk_Click");
             Assert.True(saved);
             return Int("select id from dzfangan where FANGAN_name = @n", "金卡");
         }
@@ -79,12 +44,12 @@ namespace LocalShopHelper.Tests
             newClientAdd add = new newClientAdd();
             int added = 0;
             add.clientadded += () => added++;
-            Ctl<TextBox>(add, "txbName").Text = "张三";
-            Ctl<TextBox>(add, "txbCardNo").Text = "1001";
-            ComboBox type = Ctl<ComboBox>(add, "comboBox1");
+            Get<TextBox>(add, "txbName").Text = "张三";
+            Get<TextBox>(add, "txbCardNo").Text = "1001";
+            ComboBox type = Get<ComboBox>(add, "comboBox1");
             type.SelectedIndex = type.Items.Count - 1;
-            Ctl<TextBox>(add, "txtMoney").Text = "150";
-            ClickAnswerNo(add, "addbt_Click");
+            Get<TextBox>(add, "txtMoney").Text = "150";
+            Dialogs(() => Invoke(add, "addbt_Click"), DialogResult.No);
 
             Assert.Equal(1, added);
             Assert.Equal(fid, Int("select clienttype from clients where clientcard = @c", "1001"));
@@ -106,10 +71,10 @@ namespace LocalShopHelper.Tests
             Login();
             newClientAdd add = new newClientAdd();
             add.clientadded += () => { };
-            Ctl<TextBox>(add, "txbName").Text = "李四";
-            Ctl<TextBox>(add, "txbCardNo").Text = "1002";
-            Ctl<TextBox>(add, "txtMoney").Text = "50";
-            ClickAnswerNo(add, "addbt_Click");
+            Get<TextBox>(add, "txbName").Text = "李四";
+            Get<TextBox>(add, "txbCardNo").Text = "1002";
+            Get<TextBox>(add, "txtMoney").Text = "50";
+            Dialogs(() => Invoke(add, "addbt_Click"), DialogResult.No);
 
             int cid = Int("select id from clients where clientcard = @c", "1002");
             Assert.Equal(5000, Int("select endmoney from incomlist where clientid = @id", cid));
@@ -126,11 +91,11 @@ namespace LocalShopHelper.Tests
 
             newClientAdd edit = new newClientAdd(new classClient(cid));
             edit.upendmoney += v => { };
-            Ctl<TextBox>(edit, "txtPhone").Text = "13800000000";
-            ClickAnswerNo(edit, "addbt_Click");
+            Get<TextBox>(edit, "txtPhone").Text = "13800000000";
+            Dialogs(() => Invoke(edit, "addbt_Click"), DialogResult.No);
 
             Assert.Equal(fid, Int("select clienttype from clients where id = @id", cid));
-            Assert.Equal("13800000000", DBHelper.DBselect("select clienttel from clients where id = @id", cid).Rows[0][0]);
+            Assert.Equal("13800000000", One("select clienttel from clients where id = @id", cid));
         }
 
         [Fact]
@@ -145,8 +110,8 @@ namespace LocalShopHelper.Tests
             INmoney inm = new INmoney(new classClient(cid));
             double got = 0;
             inm.added += v => got = v;
-            Ctl<TextBox>(inm, "txtMoney").Text = "200";
-            ClickAnswerNo(inm, "btnOk_Click");
+            Get<TextBox>(inm, "txtMoney").Text = "200";
+            Dialogs(() => Invoke(inm, "btnOk_Click"), DialogResult.No);
 
             Assert.Equal(210, got);
             Assert.Equal(500 + 21000, Int("select arrear from clients where id = @id", cid));

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using money;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -27,53 +25,53 @@ namespace LocalShopHelper.Tests
                 p.added += () => { };
                 Set(p, "txtPrName", "甲供应商");
                 Set(p, "textbox1", "80.57");
-                Assert.Equal(1, Dialogs(() => Invoke(p, "button3_Click"), null));   // 添加成功
-                Assert.Equal(8057, Num("select Gmoney from gying"));
+                Assert.Equal(1, Dialogs(() => Invoke(p, "button3_Click")));   // 添加成功
+                Assert.Equal(8057, Int("select Gmoney from gying"));
 
                 // pay 60 of it
                 GongYingAdmin g = new GongYingAdmin();
                 g.Show();
-                DataGridView grid = (DataGridView)Field(g, "gridViewControl1");
+                DataGridView grid = Get<DataGridView>(g, "gridViewControl1");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 string owed = null;
-                Dialogs(() => Invoke(g, "toolStripButton2_Click"), f =>
+                Dialogs(() => Invoke(g, "toolStripButton2_Click"), other: f =>
                 {
                     PaytoGying pay = (PaytoGying)f;
                     owed = pay.textbox1.Text;
                     pay.textbox1.Text = "60";
-                    ((Button)Field(pay, "button1")).PerformClick();
+                    Get<Button>(pay, "button1").PerformClick();
                 });
                 Assert.Equal("80.57", owed);
-                Assert.Equal(2057, Num("select Gmoney from gying"));
-                Assert.Equal(-6000, Num("select m from M"));
-                Assert.Equal(6, Num("select classType from clashTable where money=-6000 and status=1"));
-                Assert.Equal(6000, Num("select PayMoney from PayToGyingLog where Status=1 and PayId=(select ID from clashTable)"));
+                Assert.Equal(2057, Int("select Gmoney from gying"));
+                Assert.Equal(-6000, Int("select m from M"));
+                Assert.Equal(6, Int("select classType from clashTable where money=-6000 and status=1"));
+                Assert.Equal(6000, Int("select PayMoney from PayToGyingLog where Status=1 and PayId=(select ID from clashTable)"));
 
                 // the money page refuses to reverse the system entry
                 mainPage mp = Page();
-                DataGridView book = (DataGridView)Field(mp, "gridViewControl1");
-                Assert.Equal("-60.00", ((Label)Field(mp, "lblMoney")).Text);
+                DataGridView book = Get<DataGridView>(mp, "gridViewControl1");
+                Assert.Equal("-60.00", Get<Label>(mp, "lblMoney").Text);
                 book.CurrentCell = book.Rows[0].Cells[0];
-                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnChexiao_Click"), null));   // 此记录为系统创建
-                Assert.Equal(-6000, Num("select m from M"));
-                Assert.Equal(1, Num("select status from clashTable"));
+                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnChexiao_Click")));   // 此记录为系统创建
+                Assert.Equal(-6000, Int("select m from M"));
+                Assert.Equal(1, Int("select status from clashTable"));
 
                 // the payment log reverses it
                 PayToGyingLog log = new PayToGyingLog();
                 log.F(1);
                 log.Show();
-                DataGridView rows = (DataGridView)Field(log, "gridViewControl1");
+                DataGridView rows = Get<DataGridView>(log, "gridViewControl1");
                 Assert.Single(rows.Rows.Cast<DataGridViewRow>());
                 rows.CurrentCell = rows.Rows[0].Cells[0];
-                Assert.Equal(1, Dialogs(() => Invoke(log, "button1_Click"), null));   // 撤消成功
+                Assert.Equal(1, Dialogs(() => Invoke(log, "button1_Click")));   // 撤消成功
                 Assert.Equal("已撤消", rows.Rows[0].Cells[3].Value);
-                Assert.Equal(8057, Num("select Gmoney from gying"));
-                Assert.Equal(0, Num("select m from M"));
-                Assert.Equal(0, Num("select status from clashTable"));
-                Assert.Equal(0, Num("select Status from PayToGyingLog"));
+                Assert.Equal(8057, Int("select Gmoney from gying"));
+                Assert.Equal(0, Int("select m from M"));
+                Assert.Equal(0, Int("select status from clashTable"));
+                Assert.Equal(0, Int("select Status from PayToGyingLog"));
                 // the supplier list shows it once its log closes
                 Assert.Equal("20.57", grid.Rows[0].Cells[4].Value);
-                Assert.Equal(1, Dialogs(() => Invoke(g, "toolStripButton1_Click_1"), null));
+                Assert.Equal(1, Dialogs(() => Invoke(g, "toolStripButton1_Click_1")));
                 Assert.Equal("80.57", grid.Rows[0].Cells[4].Value);
                 log.Dispose();
                 g.Dispose();
@@ -90,29 +88,29 @@ namespace LocalShopHelper.Tests
             {
                 mainPage mp = Page();
                 Set(mp, "txtName", "房租");
-                Assert.Equal(0, Dialogs(() => Invoke(mp, "btnAdd_Click"), null));
+                Assert.Equal(0, Dialogs(() => Invoke(mp, "btnAdd_Click")));
                 Set(mp, "txtName", "房租");
-                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnAdd_Click"), null));   // 科目已存在
-                Assert.Equal(1, Num("select count(*) from classTypeTable where cfname='房租'"));
-                Assert.Equal(1, Num("select type from classTypeTable where cfname='房租'"));
+                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnAdd_Click")));   // 科目已存在
+                Assert.Equal(1, Int("select count(*) from classTypeTable where cfname='房租'"));
+                Assert.Equal(1, Int("select type from classTypeTable where cfname='房租'"));
 
                 // an expense of 12.50 under it
-                ComboBox cb = (ComboBox)Field(mp, "cbType");
+                ComboBox cb = Get<ComboBox>(mp, "cbType");
                 Assert.Equal("房租", ((CashType)cb.SelectedItem).CashName);
                 Set(mp, "txtMoney", "12.5");
-                Assert.Equal(0, Dialogs(() => Invoke(mp, "btnJiZhang_Click"), null));
-                Assert.Equal(-1250, Num("select m from M"));
-                Assert.Equal("-12.50", ((Label)Field(mp, "lblMoney")).Text);
-                DataGridView book = (DataGridView)Field(mp, "gridViewControl1");
+                Assert.Equal(0, Dialogs(() => Invoke(mp, "btnJiZhang_Click")));
+                Assert.Equal(-1250, Int("select m from M"));
+                Assert.Equal("-12.50", Get<Label>(mp, "lblMoney").Text);
+                DataGridView book = Get<DataGridView>(mp, "gridViewControl1");
                 Assert.Equal("12.50", book.Rows[0].Cells[1].Value);
                 Assert.Equal("房租", book.Rows[0].Cells[2].Value);
 
                 // and reversed
                 book.CurrentCell = book.Rows[0].Cells[0];
-                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnChexiao_Click"), null));   // 撤消成功
-                Assert.Equal(0, Num("select m from M"));
-                Assert.Equal(0, Num("select status from clashTable"));
-                Assert.Equal("0.00", ((Label)Field(mp, "lblMoney")).Text);
+                Assert.Equal(1, Dialogs(() => Invoke(mp, "btnChexiao_Click")));   // 撤消成功
+                Assert.Equal(0, Int("select m from M"));
+                Assert.Equal(0, Int("select status from clashTable"));
+                Assert.Equal("0.00", Get<Label>(mp, "lblMoney").Text);
                 mp.FindForm().Dispose();
             });
         }
@@ -129,76 +127,6 @@ namespace LocalShopHelper.Tests
             host.Show();
             mp.getmoney();
             return mp;
-        }
-
-        private static int Num(string sql)
-        {
-            return Convert.ToInt32(DBHelper.DBselect(sql).Rows[0][0]);
-        }
-
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Set(object o, string name, string text)
-        {
-            ((Control)Field(o, name)).Text = text;
-        }
-
-        private static void Invoke(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the action while a timer closes every message box it opens and hands any other
-        /// dialog to answer; returns how many message boxes were closed.
-        /// </summary>
-        private static int Dialogs(Action action, Action<Form> answer)
-        {
-            int closed = 0;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-                {
-                    if (answer != null && (f is PaytoGying))
-                    {
-                        answer(f);
-                    }
-                    else
-                    {
-                        closed++;
-                        f.Close();
-                    }
-                }
-            };
-            t.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                t.Dispose();
-            }
-            return closed;
-        }
-
-        private static void Sta(Action action)
-        {
-            Exception error = null;
-            Thread th = new Thread(() =>
-            {
-                try { action(); }
-                catch (Exception ex) { error = ex; }
-            });
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            th.Join();
-            if (error is TargetInvocationException) error = error.InnerException;
-            if (error != null) throw new Exception(error.Message, error);
         }
     }
 }

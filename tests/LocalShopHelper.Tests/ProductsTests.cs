@@ -1,13 +1,13 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LocalShopHelper;
 using LocalShopHelper.Config;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -23,53 +23,21 @@ namespace LocalShopHelper.Tests
             ClassUser.LoginedUser = new ClassUser(1, "admin", "", true, true);
         }
 
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// Runs an action while a timer closes any message box it opens.
-        /// </summary>
-        static void ClosingMessages(Action a)
-        {
-            Timer t = new Timer();
-            t.Interval = 200;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal) f.Close();
-            };
-            t.Start();
-            try { a(); }
-            finally { t.Dispose(); }
-        }
-
         static int NewProduct(string name, int inprice)
         {
             ProductInfo p = new ProductInfo { pru_name = name, pru_txm = "", pru_pin = name, pru_DW = "个", pru_bz = "", pin_size = "", pru_pym = "", pru_inprice = inprice, add_time = DateTime.Now };
             p.saveP();
-            return Convert.ToInt32(DBHelper.DBselect("select last_insert_rowid()").Rows[0][0]);
+            return Int("select last_insert_rowid()");
         }
 
         static int Ware()
         {
-            return Convert.ToInt32(DBHelper.DBselect("select ID from Changku where status=1").Rows[0][0]);
+            return Int("select ID from Changku where status=1");
         }
 
         static int Stock(int pid)
         {
-            return Convert.ToInt32(DBHelper.DBselect("select IFNULL(sum(p_count),0) from product_KC where product_id=@p", pid).Rows[0][0]);
+            return Int("select IFNULL(sum(p_count),0) from product_KC where product_id=@p", pid);
         }
 
         static void Buy(int pid, int count, int price)
@@ -93,7 +61,7 @@ namespace LocalShopHelper.Tests
             Get<TextBox>(pi, "txtInprice").Text = "3";
             bool added = false;
             pi.AllAddOK += delegate { added = true; };
-            Click(pi, "button1_Click");
+            Invoke(pi, "button1_Click");
 
             Assert.True(added);
             DataRow row = DBHelper.DBselect("select * from product where id=@id", pi.cp.id).Rows[0];
@@ -106,7 +74,7 @@ namespace LocalShopHelper.Tests
             productInformation pe = new productInformation(new ProductInfo(pi.cp.id));
             Get<TextBox>(pe, "txtName").Text = "橙汁";
             Get<TextBox>(pe, "txtSaleprice").Text = "6";
-            Click(pe, "button1_Click");
+            Invoke(pe, "button1_Click");
             row = DBHelper.DBselect("select * from product").Rows[0];
             Assert.Equal("橙汁", row["pru_name"].ToString());
             Assert.Equal(600, Convert.ToInt32(row["pru_saleprice"]));
@@ -122,8 +90,8 @@ namespace LocalShopHelper.Tests
             Call(f, "ph_Check", new ProductInfo(b), true);
             // unticking a part in the picker removes its row
             Call(f, "ph_Check", new ProductInfo(b), false);
-            ((ProRow)GridViewControlRows(f)[0]).IntCount = 200;
-            Click(f.productInformation1, "button1_Click");
+            ((ProRow)Get<DataGridView>(f, "gridViewControl1").Rows[0]).IntCount = 200;
+            Invoke(f.productInformation1, "button1_Click");
 
             DataTable parts = DBHelper.DBselect("select * from productpart where productid=@p", p);
             Assert.Equal(1, parts.Rows.Count);
@@ -132,24 +100,19 @@ namespace LocalShopHelper.Tests
             Assert.Equal(1, new ProductInfo(p).auto_cf);
         }
 
-        static DataGridViewRowCollection GridViewControlRows(object o)
-        {
-            return Get<DataGridView>(o, "gridViewControl1").Rows;
-        }
-
         [Fact]
         public void StockCountSavedAsTuneBill()
         {
             int p = NewProduct("毛巾", 200);
             Buy(p, 500, 200);
             库存盘点 k = new 库存盘点();
-            DataGridViewRow row = GridViewControlRows(k).Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "毛巾");
+            DataGridViewRow row = Get<DataGridView>(k, "gridViewControl1").Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "毛巾");
             row.Cells[5].Value = "3";
             long pin = (long)Call(k, "saveCount");
 
             DataRow t = DBHelper.DBselect("select * from DJ_title where dj_pin=@p", pin).Rows[0];
             Assert.Equal(7, Convert.ToInt32(t["djtype"]));
-            Assert.Equal(-200, Convert.ToInt32(DBHelper.DBselect("select P_count from DJ_Con where DJ_pin=@p", pin).Rows[0][0]));
+            Assert.Equal(-200, Int("select P_count from DJ_Con where DJ_pin=@p", pin));
             Assert.Equal(300, Stock(p));
         }
 
@@ -188,21 +151,21 @@ namespace LocalShopHelper.Tests
             ptypeadd t = new ptypeadd(0);
             t.EpyteAdded += delegate (string s) { added = s; };
             Get<TextBox>(t, "textbox1").Text = "饮料";
-            Click(t, "button1_Click");
+            Invoke(t, "button1_Click");
             Assert.Equal("饮料", added);
-            int id = Convert.ToInt32(DBHelper.DBselect("select ID from P_Types where TypeName='饮料'").Rows[0][0]);
+            int id = Int("select ID from P_Types where TypeName='饮料'");
 
             added = null;
             ptypeadd t2 = new ptypeadd(0);
             t2.EpyteAdded += delegate (string s) { added = s; };
             Get<TextBox>(t2, "textbox1").Text = "饮料";
-            ClosingMessages(() => Click(t2, "button1_Click"));
+            Dialogs(() => Invoke(t2, "button1_Click"));
             Assert.Null(added);
 
             // the same name is allowed under another parent
             ptypeadd t3 = new ptypeadd(id);
             Get<TextBox>(t3, "textbox1").Text = "饮料";
-            Click(t3, "button1_Click");
+            Invoke(t3, "button1_Click");
             Assert.Equal(2, DBHelper.DBselect("select * from P_Types where TypeName='饮料'").Rows.Count);
         }
     }

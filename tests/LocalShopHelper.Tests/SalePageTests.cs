@@ -7,6 +7,7 @@ using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using LocalShopHelper.Reports;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -14,16 +15,6 @@ namespace LocalShopHelper.Tests
     {
         static int ware;
         static int member;
-
-        static object One(string sql, params object[] p)
-        {
-            return DBHelper.DBselect(sql, p).Rows[0][0];
-        }
-
-        static int Int(string sql, params object[] p)
-        {
-            return Convert.ToInt32(One(sql, p));
-        }
 
         static ProductInfo Product(string name, string txm, int sale, int inprice, int tictype, int ticvalue)
         {

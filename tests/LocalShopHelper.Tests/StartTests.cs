@@ -1,13 +1,11 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LocalShopHelper.Config;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
@@ -30,7 +28,7 @@ namespace LocalShopHelper.Tests
                 Sta(() =>
                 {
                     step wizard = new step();
-                    Field(wizard, "page").SetValue(wizard, 2);
+                    SetField(wizard, "page", 2);
                     Invoke(wizard, "btnNext_Click");
                     wizard.Dispose();
                 });
@@ -69,7 +67,7 @@ namespace LocalShopHelper.Tests
                 {
                     cue c = new cue();
                     c.info += () => tray++;
-                    ((CheckBox)Field(c, "cbRemember").GetValue(c)).Checked = true;
+                    Get<CheckBox>(c, "cbRemember").Checked = true;
                     Invoke(c, "btnOK_Click");
                     c.Dispose();
                 });
@@ -101,18 +99,18 @@ namespace LocalShopHelper.Tests
                 Sta(() =>
                 {
                     login f = new login();
-                    ((ComboBox)Field(f, "comboBox1").GetValue(f)).Text = "admin";
-                    TextBox pwd = (TextBox)Field(f, "textBox2").GetValue(f);
-                    Button button1 = (Button)Field(f, "button1").GetValue(f);
+                    Get<ComboBox>(f, "comboBox1").Text = "admin";
+                    TextBox pwd = Get<TextBox>(f, "textBox2");
+                    Button button1 = Get<Button>(f, "button1");
 
                     pwd.Text = "wrong";
-                    Assert.Equal(1, ClosingDialogs(() => Invoke(f, "button1_Click")));   // 密码不正确
+                    Assert.Equal(1, Dialogs(() => Invoke(f, "button1_Click")));   // 密码不正确
                     Assert.Null(Program.MainFrm);
                     Assert.True(button1.Enabled);
 
                     pwd.Text = "";
-                    ((CheckBox)Field(f, "rememberpwd").GetValue(f)).Checked = true;
-                    Assert.Equal(0, ClosingDialogs(() => Invoke(f, "button1_Click")));
+                    Get<CheckBox>(f, "rememberpwd").Checked = true;
+                    Assert.Equal(0, Dialogs(() => Invoke(f, "button1_Click")));
                     Assert.NotNull(Program.MainFrm);
                     Assert.Equal("admin", ClassUser.LoginedUser.uName);
                     Assert.True(ClassUser.LoginedUser.IsBoss);
@@ -131,65 +129,6 @@ namespace LocalShopHelper.Tests
                 Program.MainFrm = null;
                 Directory.SetCurrentDirectory(cwd);
             }
-        }
-
-        private static string TempDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
-        private static FieldInfo Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-        }
-
-        private static void Invoke(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the action while a timer closes every message box it opens; returns how many.
-        /// </summary>
-        private static int ClosingDialogs(Action action)
-        {
-            int closed = 0;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-                {
-                    closed++;
-                    f.Close();
-                }
-            };
-            t.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                t.Dispose();
-            }
-            return closed;
-        }
-
-        private static void Sta(Action action)
-        {
-            Exception error = null;
-            Thread th = new Thread(() =>
-            {
-                try { action(); }
-                catch (Exception ex) { error = ex; }
-            });
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            th.Join();
-            if (error is TargetInvocationException) error = error.InnerException;
-            if (error != null) throw new Exception(error.Message, error);
         }
     }
 }

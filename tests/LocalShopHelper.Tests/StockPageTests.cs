@@ -4,21 +4,12 @@ using LocalShopHelper;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using Xunit;
+using static LocalShopHelper.Tests.Ui;
 
 namespace LocalShopHelper.Tests
 {
     public class StockPageTests
     {
-        static int Int(string sql, params object[] p)
-        {
-            return Convert.ToInt32(DBHelper.DBselect(sql, p).Rows[0][0]);
-        }
-
-        static long Long(string sql, params object[] p)
-        {
-            return Convert.ToInt64(DBHelper.DBselect(sql, p).Rows[0][0]);
-        }
-
         static ProductInfo Product(string name, string txm, int inprice, bool needcode)
         {
             ProductInfo pf = new ProductInfo { pru_name = name, pru_txm = txm, pru_pin = txm, pru_DW = "个", pru_saleprice = inprice * 2, pru_type = 0, pru_bz = "", pru_PFjia = inprice, pru_inprice = inprice, pin_size = "", add_time = DateTime.Now, pru_pym = "", needcode = needcode };
@@ -122,7 +113,7 @@ namespace LocalShopHelper.Tests
                 Buy(f, out a, out c, out ware, out gy, out pin);
                 DBHelper.ExecuteNonQuery("insert into Changku(changkuname,status,changkutype) values(@n,1,1)", "二号仓");
                 int ware2 = Int("select max(ID) from Changku");
-                string ware1Name = DBHelper.DBselect("select changkuname from Changku where ID=@i", ware).Rows[0][0].ToString();
+                string ware1Name = One("select changkuname from Changku where ID=@i", ware).ToString();
 
                 GoodsInandReback j = new GoodsInandReback { ThisBillType = BillType.Jump };
                 f.Controls.Add(j);
