@@ -175,14 +175,12 @@ CREATE TABLE clients (
     usePrice INT DEFAULT 0
 );
 
--- dzfangan: client types / schemes; fantype 0 = member type;
--- zhekou is the scheme's discount in percent (100 = none).
+-- dzfangan: client types / schemes; fantype 0 = member type.
 CREATE TABLE dzfangan (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     FANGAN_name NVARCHAR(50) DEFAULT '',
     mark NVARCHAR(200) DEFAULT '',
-    fantype INT DEFAULT 0,
-    zhekou INT DEFAULT 100
+    fantype INT DEFAULT 0
 );
 
 -- largess: top-up bonus tiers of a scheme; status 1 = in force.

@@ -62,9 +62,6 @@ namespace LocalShopHelper
             clientSelect1.TClient = c;
             clientSelect1.textBox1.Text = c.CName;
             labelPrice.Text = c.usePrice == 1 ? "批发价" : (c.usePrice == 2 ? "成本价" : "零售价");
-            // The client's scheme gives the discount.
-            DataTable dt = DBHelper.DBselect("select zhekou from dzfangan where ID=@id", c.Ctype);
-            textDiscount.Text = dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "100";
             foreach (BillRow r in gridViewControl1.Rows)
             {
                 r.PriceInt = ClientPrice(r.ProductInfo);

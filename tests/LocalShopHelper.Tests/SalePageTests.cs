@@ -39,7 +39,7 @@ namespace LocalShopHelper.Tests
             stock.Items.Add(new BillRow(a, 600, 0, 1000, BillType.Stock, null));
             stock.Items.Add(new BillRow(b, 1500, 0, 500, BillType.Stock, null));
             Assert.True(stock.SaveBill());
-            DBHelper.ExecuteNonQuery("insert into dzfangan(FANGAN_name,mark,fantype,zhekou) values(@n,'',0,90)", "会员");
+            DBHelper.ExecuteNonQuery("insert into dzfangan(FANGAN_name,mark,fantype) values(@n,'',0)", "会员");
             DBHelper.ExecuteNonQuery("insert into clients(clientname,clienttype,clientjf,clientcard,clienttel,arrear,usePrice) values(@n,@t,0,@c,@p,10000,0)", "张三", Int("select max(ID) from dzfangan"), "8001", "13800000000");
             member = Int("select max(id) from clients");
             saleOut so = new saleOut { Dock = DockStyle.Fill };
@@ -56,8 +56,9 @@ namespace LocalShopHelper.Tests
             so.AddProduct("6901");
             so.AddProduct("6902");
             sale1 = so.SaveBill();
-            // Member at its scheme's 90%: one A.
+            // Member at 90%: one A.
             so.SetClient(new classClient(member));
+            so.textDiscount.Text = "90";
             so.AddProduct("6901");
             sale2 = so.SaveBill();
             // The member returns that A.
@@ -86,7 +87,7 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(4550, Int("select money from clashTable where classType=1 and make=@p", sale1.ToString()));
 
                 so.SetClient(new classClient(member));
-                Assert.Equal("90", so.textDiscount.Text);
+                so.textDiscount.Text = "90";
                 so.AddProduct("6901");
                 long sale2 = so.SaveBill();
                 Assert.Equal(900, Int("select Zhongjinger from DJ_title where dj_pin=@p", sale2));
@@ -125,6 +126,7 @@ namespace LocalShopHelper.Tests
                 // Sold to the member and returned by it: the code goes back to the warehouse,
                 // not under the client's id.
                 so.SetClient(new classClient(member));
+                so.textDiscount.Text = "90";
                 Assert.True(so.AddProduct("SN001"));
                 Assert.Equal("900.00", so.labelAll.Text);
                 so.SaveBill();
