@@ -157,11 +157,6 @@ namespace LocalShopHelper
                 textbox1.Focus();
                 return;
             }
-            if (count > stock())
-            {
-                Util.Error_msgbox("库存不足，不能拆分。");
-                return;
-            }
             if (gridViewControl1.Rows.Count == 0)
             {
                 Util.Error_msgbox("这个产品没有组成，不能拆分。");
