@@ -31,7 +31,21 @@ namespace LocalShopHelper
         /// </summary>
         public void BillStory_GotFocus()
         {
-            Search(1);
+            FirstPage();
+        }
+        /// <summary>
+        /// 回到第一页 页码不同时由翻页事件查询
+        /// </summary>
+        private void FirstPage()
+        {
+            if (toolPages1.ThisPage == 1)
+            {
+                Search(1);
+            }
+            else
+            {
+                toolPages1.ThisPage = 1;
+            }
         }
         /// <summary>
         /// 按单据组和日期查询一页单据
@@ -63,7 +77,7 @@ namespace LocalShopHelper
             }
             else if (t == BillType.Stock)
             {
-                names = new string[] { "单号/打印", "制单人", "类型", "供应商", "仓库", "金额", "交易日期", "说明" };
+                names = new string[] { "单号/打印", "制单人", "类型", "供应商", "仓库", "实付", "交易日期", "说明" };
             }
             else if (t == BillType.Jump)
             {
@@ -93,13 +107,13 @@ namespace LocalShopHelper
         }
         private void button1_Click(object sender, EventArgs e)
         {
-            Search(1);
+            FirstPage();
         }
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (gridViewControl1.IsHandleCreated)
             {
-                Search(1);
+                FirstPage();
             }
         }
         private void toolPages1_PageChenged(int page)

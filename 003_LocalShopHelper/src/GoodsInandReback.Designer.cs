@@ -125,7 +125,6 @@ namespace LocalShopHelper
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(180, 20);
             this.comboBox1.TabIndex = 3;
-            this.comboBox1.DropDown += new System.EventHandler(this.comboBox_DropDown);
             // 
             // label2
             // 
@@ -144,7 +143,6 @@ namespace LocalShopHelper
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(150, 20);
             this.comboBox2.TabIndex = 5;
-            this.comboBox2.DropDown += new System.EventHandler(this.comboBox_DropDown);
             // 
             // label3
             // 

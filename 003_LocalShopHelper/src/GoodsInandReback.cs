@@ -458,11 +458,6 @@ namespace LocalShopHelper
             if (Visible) LoadLists();
         }
 
-        private void comboBox_DropDown(object sender, EventArgs e)
-        {
-            LoadLists();
-        }
-
         /// <summary>
         /// 保存单据，成功返回单号，否则返回0
         /// </summary>

@@ -344,6 +344,7 @@ namespace LocalShopHelper
             this.Name = "saleOut";
             this.Size = new System.Drawing.Size(800, 590);
             this.Load += new System.EventHandler(this.saleOut_Load);
+            this.VisibleChanged += new System.EventHandler(this.saleOut_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.gridViewControl1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -25,6 +25,19 @@ namespace LocalShopHelper
 
         private void saleOut_Load(object sender, EventArgs e)
         {
+            LoadWares();
+            labelSaleMan.Text = "营业员：" + ClassUser.LoginedUser.uName;
+            SetClient(classClient.DefaultClient);
+        }
+
+        private void saleOut_VisibleChanged(object sender, EventArgs e)
+        {
+            // Warehouses may have been added or renamed meanwhile.
+            if (Visible && IsHandleCreated) LoadWares();
+        }
+
+        private void LoadWares()
+        {
             // The shop front (changkutype 0, as changku.SetDianmian writes it) comes first.
             DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype,ID");
             comboWare.Items.Clear();
@@ -36,8 +49,6 @@ namespace LocalShopHelper
             {
                 comboWare.SelectedIndex = 0;
             }
-            labelSaleMan.Text = "营业员：" + ClassUser.LoginedUser.uName;
-            SetClient(classClient.DefaultClient);
         }
 
         /// <summary>
@@ -263,6 +274,9 @@ namespace LocalShopHelper
         private void radioBack_CheckedChanged(object sender, EventArgs e)
         {
             buttonSave.Text = radioBack.Checked ? "退货(&S)" : "出货(&S)";
+            // Rows and serial codes taken for one kind of bill do not carry over to the other.
+            gridViewControl1.Rows.Clear();
+            SumAll(-1, 0);
         }
 
         /// <summary>
@@ -279,6 +293,14 @@ namespace LocalShopHelper
             {
                 Util.Question_msgbox("请选择仓库！");
                 return 0;
+            }
+            foreach (BillRow r in gridViewControl1.Rows)
+            {
+                if (r.ProductCount == 0)
+                {
+                    Util.Error_msgbox(r.ProductInfo.pru_name + (r.ProductInfo.needcode ? "还没有选择串码！" : "的数量为0！"));
+                    return 0;
+                }
             }
             BillBase b = new BillBase();
             b.BType = ThisBillType;

@@ -48,17 +48,17 @@ namespace LocalShopHelper.Tests
         public void VoidingASaleAndAPurchaseTakesStockCashAndBalancesBack()
         {
             ProductInfo pf = Shop();
-            // ten pens bought at 3.00 from the supplier, 10.00 of the 30.00 left owing
-            BillBase buy = Save(BillType.Stock, 1, 1, 3000, 1000, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+            // ten pens bought at 3.00 from the supplier: 20.00 paid, 10.00 left owing
+            BillBase buy = Save(BillType.Stock, 1, 1, 2000, 1000, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
             // two sold to the default client for 10.00
             BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
             Assert.Equal(800, Int("select p_count from product_KC"));
-            Assert.Equal(-2000L, Long("select m from M"));
+            Assert.Equal(-1000L, Long("select m from M"));
             Assert.Equal(1000, Int("select Gmoney from gying"));
 
             sale.SetToDisable();
             Assert.Equal(1000, Int("select p_count from product_KC"));
-            Assert.Equal(-3000L, Long("select m from M"));
+            Assert.Equal(-2000L, Long("select m from M"));
 
             buy.SetToDisable();
             Assert.Equal(0, Int("select p_count from product_KC"));
