@@ -58,7 +58,7 @@ namespace fileCopy
                     File.Move(file.FullName, path + @"\" + file.Name);
                 }
 
-                Process.Start(path + @"\LocalShopHelper.exe");
+                Process.Start(Path.Combine(path, "LocalShopHelper.exe"));
             }
         }
 

@@ -13,8 +13,7 @@ namespace LocalShopHelper
         {
             InitializeComponent();
             Assembly asm = Assembly.GetExecutingAssembly();
-            object[] titles = asm.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
-            string title = titles.Length > 0 ? ((AssemblyTitleAttribute)titles[0]).Title : asm.GetName().Name;
+            string title = asm.GetName().Name;
             this.Text = "关于 " + title;
             lblTitle.Text = title;
             lblVersion.Text = "版本 " + asm.GetName().Version.ToString();

@@ -52,7 +52,7 @@ namespace LocalShopHelper
                     Utools.isLogin = true;
                     Utools.username = usign;
                     Utools.pwd = Util.MD5(pwd);
-                    writereg(usign, pwd, softinfo.getRNum());
+                    Program.MainFrm.writereg(usign, pwd, softinfo.getRNum());
                     if (minfo != null)
                     {
                         minfo();
@@ -68,15 +68,6 @@ namespace LocalShopHelper
             {
                 Util.Question_msgbox("用户名或密码错误");
             }
-        }
-
-        private void writereg(String username, String pwd, String str)
-        {
-            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");
-            regkey.SetValue("QMN", str);
-            regkey.SetValue("QMU", Utools.Encode(username));
-            regkey.SetValue("QMP", Utools.Encode(pwd));
-            regkey.Close();
         }
 
         private void txtName_KeyDown(object sender, KeyEventArgs e)

@@ -643,7 +643,7 @@ FROM         DJ_title LEFT OUTER JOIN
         /// Stores the given string and the Encode output for the user name and password under
         /// HKCU\SOFTWARE\Zenravik, creating the key if it does not exist.
         /// </summary>
-        private void writereg(string username, string pwd, string str)
+        public void writereg(string username, string pwd, string str)
         {
 
             Microsoft.Win32.RegistryKey key = null;
