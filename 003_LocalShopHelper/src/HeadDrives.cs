@@ -37,6 +37,8 @@ namespace LocalShopHelper
             comboBox1.SelectedIndexChanged += new EventHandler(this.searchText1_IcoOnClick);
             toolPages1.PageChenged += new PageChengEvent(this.search);
             this.Load += new EventHandler(this.searchText1_IcoOnClick);
+            // 盘点模式只数本次扫到的码
+            checkBox1.CheckedChanged += delegate { gridViewControl1.Rows.Clear(); };
         }
 
         /// <summary>
@@ -45,7 +47,11 @@ namespace LocalShopHelper
         /// </summary>
         private void searchText1_IcoOnClick(object sender, EventArgs e)
         {
-            search(1);
+            // a new search starts at page 1; a page change searches through PageChenged
+            if (checkBox1.Checked || toolPages1.ThisPage == 1)
+                search(1);
+            else
+                toolPages1.ThisPage = 1;
         }
 
         /// <summary>

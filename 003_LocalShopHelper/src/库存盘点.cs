@@ -66,6 +66,7 @@ namespace LocalShopHelper
             bill.BusinessTime = DateTime.Now;
             bill.To_ID = wareID;
             bill.CanKao = "";
+            bill.discount = 100;
             bill.sm = "库存盘点";
             foreach (DataGridViewRow r in gridViewControl1.Rows)
             {

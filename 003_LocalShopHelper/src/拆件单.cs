@@ -114,6 +114,7 @@ namespace LocalShopHelper
             b.From_ID = fromID;
             b.To_ID = wareID;
             b.CanKao = "";
+            b.discount = 100;
             b.sm = "产品拆分：" + pf.pru_name;
             return b;
         }

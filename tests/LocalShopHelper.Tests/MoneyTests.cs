@@ -20,7 +20,7 @@ namespace LocalShopHelper.Tests
             ClassUser.LoginedUser = new ClassUser(1);
             Sta(() =>
             {
-                // a supplier with an opening debt of 80.57 (was saved as 80.56)
+                // a supplier with an opening debt of 80.57
                 Prover p = new Prover();
                 p.added += () => { };
                 Set(p, "txtPrName", "甲供应商");
