@@ -9,16 +9,16 @@ using LocalShopHelper.Tools;
 namespace LocalShopHelper.Objects
 {
     /// <summary>
-    /// 下载打印控件的文件到程序目录，下载完关闭所在窗口
+    /// 下载打印控件的文件到程序目录，下载完关闭所在窗口（界面同downTem）
     /// </summary>
-    public partial class downdll : UserControl
+    public class downdll : downTem
     {
         List<string> list = new List<string>();
 
         public downdll(List<string> l)
         {
-            InitializeComponent();
             list = l;
+            this.Load += new EventHandler(downdll_Load);
         }
 
         private void downdll_Load(object sender, EventArgs e)
@@ -29,15 +29,8 @@ namespace LocalShopHelper.Objects
                 try
                 {
                     WebClient client = new WebClient();
-                    for (int i = 0; i < list.Count; i++)
+                    foreach (string url in list)
                     {
-                        string url = list[i];
-                        int n = i;
-                        this.Invoke(new MethodInvoker(delegate
-                        {
-                            label3.Text = (n + 1) + "/" + list.Count;
-                            progressBar1.Value = n * 100 / list.Count;
-                        }));
                         client.DownloadFile(url, Path.Combine(Application.StartupPath, url.Split('/')[url.Split('/').Length - 1]));
                     }
                 }
@@ -50,10 +43,6 @@ namespace LocalShopHelper.Objects
                     if (err != null)
                     {
                         Util.Error_msgbox("下载打印控件失败：" + err);
-                    }
-                    else
-                    {
-                        progressBar1.Value = 100;
                     }
                     this.ParentForm.Close();
                 }));
