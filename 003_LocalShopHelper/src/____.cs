@@ -220,6 +220,7 @@ namespace LocalShopHelper
             if (Util.YesNo_msgbox("是否报废这张单据？"))
             {
                 bs.SetToDisable();
+                InitBillView(bs);
             }
         }
         /// <summary>

@@ -44,7 +44,7 @@ namespace LocalShopHelper
                     int isContain = 0;
                     foreach (System.IO.FileInfo f in finfo)
                     {
-                        string[] s = FileVersionInfo.GetVersionInfo(f.FullName).FileName.Split('\\');
+                        string[] s = FileVersionInfo.GetVersionInfo(f.FullName).FileName.Split('\\', '/');
                         string filename = s[s.Length - 1];
                         if (r["name"].ToString().Trim() == filename)
                         {

@@ -290,7 +290,7 @@ namespace LocalShopHelper
                     foreach (FileInfo fItem in fs)
                     {
 
-                        var temp = FileVersionInfo.GetVersionInfo(fItem.FullName).FileName.Split('\\');
+                        var temp = FileVersionInfo.GetVersionInfo(fItem.FullName).FileName.Split('\\', '/');
                         var ts = temp[temp.Length - 1];
                         if (row["name"].ToString().Trim().ToLower() == ts.ToLower())
                         {
@@ -577,13 +577,18 @@ namespace LocalShopHelper
 
         public void logout()
         {
-            foreach (Form frm in Application.OpenForms)
+            // A dialog still in ShowDialog is closed, not disposed: Mono ends its modal loop and
+            // enables the forms it disabled only when it closes. Closing takes it out of OpenForms,
+            // so the forms are gone through from a copy, the last opened first (Mono ignores Close
+            // on a form that a later dialog has disabled).
+            Form[] forms = new Form[Application.OpenForms.Count];
+            ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+            for (int i = forms.Length - 1; i >= 0; i--)
             {
+                Form frm = forms[i];
                 if (!(frm is login))
                 {
-                    frm.Dispose();
-                    logout();
-                    break;
+                    if (frm.Modal) frm.Close(); else frm.Dispose();
                 }
             }
             this.Show();

@@ -220,6 +220,8 @@ namespace LocalShopHelper
                 {
                     if (con.GetType() != cont.GetType())
                     {
+                        // hidden while kept, so that showing it again raises VisibleChanged and its lists reload
+                        con.Visible = false;
                         panel1.Controls.Remove(con);
                     }
                     else
@@ -235,6 +237,7 @@ namespace LocalShopHelper
                 item.Checked = false;
             }
             panel1.Controls.Add(cont);
+            cont.Visible = true;
             Size tmp = new Size(this.ClientSize.Width, this.ClientSize.Height);
             cont.Dock = DockStyle.Fill;
             cont.Name = "richTextBox1";

@@ -248,7 +248,8 @@ namespace LocalShopHelper
 
         private void produTypeTree1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            prosearch(1);
+            // a new search starts at page 1; a page change searches through PageChenged
+            if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
         }
 
         /// <summary>
@@ -347,7 +348,7 @@ namespace LocalShopHelper
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
         {
-            prosearch(1);
+            if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
         }
 
         private void searchText1_TextPressEnter(object sender, EventArgs e)
@@ -355,7 +356,9 @@ namespace LocalShopHelper
             // Moving the selection to the first node raises AfterSelect, which runs the search, so
             // the search is never run twice. Nodes[0] must exist.
             if (produTypeTree1.SelectedNode == null || produTypeTree1.SelectedNode == produTypeTree1.Nodes[0])
-                prosearch(1);
+            {
+                if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
+            }
             else
                 produTypeTree1.SelectedNode = produTypeTree1.Nodes[0];
         }

@@ -40,12 +40,16 @@ namespace LocalShopHelper
         {
             // The shop front (changkutype 0, as changku.SetDianmian writes it) comes first.
             DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype,ID");
+            // the chosen warehouse stays chosen while it still exists
+            int ware = comboWare.SelectedItem == null ? 0 : ((changku)comboWare.SelectedItem).Kid;
             comboWare.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
-                comboWare.Items.Add(new changku(dr["changkuname"].ToString(), Convert.ToInt32(dr["ID"]), true, Convert.ToBoolean(dr["changkutype"])));
+                changku c = new changku(dr["changkuname"].ToString(), Convert.ToInt32(dr["ID"]), true, Convert.ToBoolean(dr["changkutype"]));
+                comboWare.Items.Add(c);
+                if (c.Kid == ware) comboWare.SelectedItem = c;
             }
-            if (comboWare.Items.Count > 0)
+            if (comboWare.SelectedIndex < 0 && comboWare.Items.Count > 0)
             {
                 comboWare.SelectedIndex = 0;
             }

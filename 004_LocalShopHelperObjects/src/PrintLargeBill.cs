@@ -180,9 +180,9 @@ namespace LocalShopHelper.Objects
         }
         public void Print_DataGridView()//预览打印DataGridView列表函数
         {
+            Report.Print(false);
             string sql = "update DJ_title set printcount=printcount+1 where DJ_pin=@pin";
             DBHelper.ExecuteNonQuery(sql,  bi.BillPin );
-            Report.Print(false);
         }
 
         private void copy()

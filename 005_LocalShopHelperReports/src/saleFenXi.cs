@@ -76,12 +76,12 @@ namespace LocalShopHelper.Reports
             Comstr += " FROM (SELECT  product.pru_type,product.pru_pin,product.pru_name,  ";
             // Stored counts, prices and Zhekou are all scaled by 100. P_Danjia 1250, P_count 300
             // and Zhekou 90 give 12.50 × 3 × 0.90 = 33.75.
-            Comstr += " SUM(case DJ_title.djtype when 2 then DJ_Con.P_count*0.01 else 0 end ) AS BackCount, ";
-            Comstr += " SUM(case DJ_title.djtype when 2 then CAST(DJ_Con.P_Danjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL)/100 * DJ_Con.Zhekou *0.01 else 0 end ) AS BackSum, ";
-            Comstr += "   SUM(case DJ_title.djtype when 2 then CAST(DJ_Con.P_CBjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL) * 0.01 else 0 end) AS BackCB,  ";
-            Comstr +="  SUM(case DJ_title.djtype when 1 then DJ_Con.P_count*0.01 else 0 end ) AS SaleCount,";
-            Comstr += " SUM(case DJ_title.djtype when 1 then CAST(DJ_Con.P_Danjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL)/100 * DJ_Con.Zhekou *0.01 else 0 end ) AS SaleSum, ";
-            Comstr += "  SUM(case DJ_title.djtype when 1 then DJ_Con.P_CBjia * DJ_Con.P_count*0.01 * 0.01 else 0 end) AS SaleCB   FROM  DJ_Con INNER JOIN   DJ_title ON DJ_Con.DJ_pin = DJ_title.dj_pin INNER JOIN   product ON DJ_Con.P_ID = product.ID  ";
+            Comstr += " SUM(case DJ_title.djtype when 2 then DJ_Con.P_count*0.01 else 0.0 end ) AS BackCount, ";
+            Comstr += " SUM(case DJ_title.djtype when 2 then CAST(DJ_Con.P_Danjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL)/100 * DJ_Con.Zhekou *0.01 else 0.0 end ) AS BackSum, ";
+            Comstr += "   SUM(case DJ_title.djtype when 2 then CAST(DJ_Con.P_CBjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL) * 0.01 else 0.0 end) AS BackCB,  ";
+            Comstr +="  SUM(case DJ_title.djtype when 1 then DJ_Con.P_count*0.01 else 0.0 end ) AS SaleCount,";
+            Comstr += " SUM(case DJ_title.djtype when 1 then CAST(DJ_Con.P_Danjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL)/100 * DJ_Con.Zhekou *0.01 else 0.0 end ) AS SaleSum, ";
+            Comstr += "  SUM(case DJ_title.djtype when 1 then DJ_Con.P_CBjia * DJ_Con.P_count*0.01 * 0.01 else 0.0 end) AS SaleCB   FROM  DJ_Con INNER JOIN   DJ_title ON DJ_Con.DJ_pin = DJ_title.dj_pin INNER JOIN   product ON DJ_Con.P_ID = product.ID  ";
             Comstr += "  WHERE     (DJ_Con.status = 0) and DJ_title.djtype in (1,2) and DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime GROUP BY  product.pru_type,product.pru_pin,product.pru_name) AS a";
             myDT = DBHelper.DBselect(Comstr, BeginTime, EndTime);            
             return myDT;
@@ -96,7 +96,7 @@ namespace LocalShopHelper.Reports
         {
             // Returns count as negative sales and add no profit. Cost is multiplied by 0.0001
             // because both factors are scaled by 100: 800 × 200 gives 16.
-            string sql = " SELECT     CASE DJ_title.djtype WHEN 1 THEN DJ_title.Zhongjinger * 0.01 ELSE DJ_title.Zhongjinger * - 0.01 END AS 销售额,CASE DJ_title.djtype WHEN 1 THEN (DJ_title.Zhongjinger*0.01 - SUM(DJ_Con.P_CBjia * DJ_Con.P_count) * 0.0001) ELSE 0 END AS 利润, DJ_title.dj_pin";
+            string sql = " SELECT     CASE DJ_title.djtype WHEN 1 THEN DJ_title.Zhongjinger * 0.01 ELSE DJ_title.Zhongjinger * - 0.01 END AS 销售额,CASE DJ_title.djtype WHEN 1 THEN (DJ_title.Zhongjinger*0.01 - SUM(DJ_Con.P_CBjia * DJ_Con.P_count) * 0.0001) ELSE 0.0 END AS 利润, DJ_title.dj_pin";
             sql += " FROM    DJ_title LEFT OUTER JOIN DJ_Con ON DJ_title.dj_pin = DJ_Con.DJ_pin ";
             // Grouping by dj_pin keeps each document's Zhongjinger to one row, however many lines
             // it has.

@@ -33,6 +33,8 @@ namespace LocalShopHelper.Tools
             host.Padding = Padding.Empty;
             Size = new Size(content.Width + Padding.Horizontal, content.Height + Padding.Vertical);
             Items.Add(host);
+            // a hidden control stays hidden in the host under Mono
+            content.Visible = true;
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
+using LocalShopHelper.Config;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using LocalShopHelper.Tools;
@@ -69,6 +71,40 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
+        public void VoidingInTheBillsWindowShowsItVoidedAndOnlyOnce()
+        {
+            ProductInfo pf = Shop();
+            BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
+            Sta(() =>
+            {
+                单据内容 view = new 单据内容(sale);
+                Assert.Equal(1, Dialogs(() => Invoke(view, "toolStripButton2_Click"), DialogResult.Yes));
+                Assert.Equal("已报废", Get<ToolStripStatusLabel>(view, "toolStripStatusLabel2").Text);
+                Assert.False(Get<ToolStripButton>(view, "toolStripButton2").Enabled);
+                view.Dispose();
+            });
+            Assert.Equal(0, Int("select p_count from product_KC"));
+            Assert.Equal(0L, Long("select m from M"));
+        }
+
+        [Fact]
+        public void SmallReceiptPrintsWithThePrintSettingsAsTheyCome()
+        {
+            ProductInfo pf = Shop();
+            BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
+            Appconfig.smallBillPrint = true;   // 小票 chosen, the numbers left alone
+            try
+            {
+                sale.print();
+            }
+            finally
+            {
+                Appconfig.smallBillPrint = false;
+            }
+            Assert.Equal(1, Int("select printcount from DJ_title"));   // the receipt's page was drawn
+        }
+
+        [Fact]
         public void HistoryListsTheBillsOfTheChosenGroup()
         {
             ProductInfo pf = Shop();
@@ -102,6 +138,7 @@ namespace LocalShopHelper.Tests
             grproLib.GridppReport report = Get<grproLib.GridppReport>(print, "Report");
             Assert.Equal("文具批发", report.ControlByName("clinetname").AsStaticBox.Text);
             Assert.Equal("店面", report.ControlByName("cangku").AsStaticBox.Text);
+            Assert.Equal("1", report.ControlByName("printcount").AsStaticBox.Text);
             Assert.Equal(1, Int("select printcount from DJ_title"));
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using LocalShopHelper.DBTools;
 using LocalShopHelper.Objects;
 using money;
 using Xunit;
@@ -77,6 +78,28 @@ namespace LocalShopHelper.Tests
                 g.Dispose();
                 mp.FindForm().Dispose();
             });
+        }
+
+        [Fact]
+        public void EditingASupplierShowsItsFieldsAndSavesThem()
+        {
+            TestDb.Fresh();
+            ClassUser.LoginedUser = new ClassUser(1);
+            DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'王','111','街',0)", "甲供应商");
+            Sta(() =>
+            {
+                GongYingAdmin g = new GongYingAdmin();
+                g.Show();
+                DataGridView grid = Get<DataGridView>(g, "gridViewControl1");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Invoke(g, "toolStripButton1_Click");   // 修改: the fields in a popup
+                Assert.True(Get<Control>(g, "GPproverProperty").Visible);
+                Assert.Equal("111", Get<Control>(g, "txtTel").Text);
+                Set(g, "txtTel", "222");
+                Assert.Equal(1, Dialogs(() => Invoke(g, "provEnter_Click")));   // 更新成功
+                g.Dispose();
+            });
+            Assert.Equal("222", One("select tel from gying").ToString());
         }
 
         [Fact]

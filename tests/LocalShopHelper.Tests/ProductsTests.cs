@@ -51,6 +51,30 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
+        public void NewSearchFromPageTwoStartsThePagerAtOne()
+        {
+            for (int i = 0; i < 51; i++) NewProduct("笔" + i, 100);
+            Sta(() =>
+            {
+                using (Form f = new Form())
+                {
+                    productHome home = new productHome { Dock = DockStyle.Fill, IsOnlyHave = false };
+                    f.Controls.Add(home);
+                    f.Show();
+                    DataGridView grid = Get<DataGridView>(home, "dataGridView1");
+                    foreach (string handler in new[] { "searchText1_TextPressEnter", "produTypeTree1_AfterSelect", "checkBox2_CheckedChanged" })
+                    {
+                        home.toolPages1.ThisPage = 2;
+                        Assert.NotEqual("笔0", ((ProductRow)grid.Rows[0]).ThisInfo.pru_name);
+                        Call(home, handler, null, null);
+                        Assert.Equal(1, home.toolPages1.ThisPage);
+                        Assert.Equal("笔0", ((ProductRow)grid.Rows[0]).ThisInfo.pru_name);
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void AddAndEditProduct()
         {
             productInformation pi = new productInformation();

@@ -165,5 +165,34 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(2.0, tic[1].Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["提成"])), 2);
             }
         }
+
+        [Fact]
+        public void SalesAnalysisKeepsTheCentsWhereTheFirstRowHasNone()
+        {
+            using (Form f = new Form())
+            {
+                saleOut so = Setup(f);
+                // A three times; B at 90%; B back at 85%, the smallest bill and the only return
+                so.AddProduct("6901");
+                so.AddProduct("6901");
+                so.AddProduct("6901");
+                so.SaveBill();
+                so.textDiscount.Text = "90";
+                so.AddProduct("6902");
+                so.SaveBill();
+                so.radioBack.Checked = true;
+                so.textDiscount.Text = "85";
+                so.AddProduct("6902");
+                so.SaveBill();
+                DateTime from = DateTime.Today, to = DateTime.Today.AddDays(1);
+
+                saleFenXi fx = new saleFenXi();
+                DataRow b = fx.XS_Fenxi(from, to).Select("pru_pin='6902'")[0];
+                Assert.Equal(21.675, Convert.ToDouble(b["BackSum"]), 3);
+                // profit of each sale: 30.00 - 18.00 and 22.95 - 15.00; the return adds none
+                DataTable sum = (DataTable)Call(fx, "saleSum", from, to);
+                Assert.Equal(19.95, sum.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["利润"])), 2);
+            }
+        }
     }
 }

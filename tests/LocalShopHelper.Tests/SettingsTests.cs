@@ -55,7 +55,8 @@ namespace LocalShopHelper.Tests
                 Directory.SetCurrentDirectory(cwd);
                 Appconfig.shopname = Appconfig.footTip = "";
                 Appconfig.smallBillPrint = false;
-                Appconfig.left = Appconfig.width = 0;
+                Appconfig.left = 0;
+                Appconfig.width = 280;
                 Appconfig.heightadd = 0;
             }
         }

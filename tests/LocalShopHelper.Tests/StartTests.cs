@@ -88,6 +88,74 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
+        public void UpdateCheckOffersOnlyFilesOfAnotherVersion()
+        {
+            string dir = TempDir();
+            string cwd = Directory.GetCurrentDirectory();
+            string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update");
+            TestDb.Fresh();
+            Directory.SetCurrentDirectory(dir);   // QMIniFile.ini
+            Directory.CreateDirectory(update);
+            try
+            {
+                Sta(() =>
+                {
+                    login f = new login();
+                    // a file of the program's folder, as it is
+                    string own = Directory.GetFiles(Application.StartupPath, "*.dll")[0];
+                    string copy = Path.Combine(update, Path.GetFileName(own));
+                    File.Copy(own, copy);
+                    Assert.Equal(0, Dialogs(() => Call(f, "autoupdate"), DialogResult.No));
+                    // another version under its name
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xunit.assert.dll"), copy, true);
+                    Assert.Equal(1, Dialogs(() => Call(f, "autoupdate"), DialogResult.No));   // 检查有新版本
+                    f.Dispose();
+                });
+            }
+            finally
+            {
+                Directory.Delete(update, true);
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
+        public void LogoutEndsTheOpenDialogsAndLeavesTheLoginUsable()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            TestDb.Fresh();
+            Directory.SetCurrentDirectory(TempDir());   // QMIniFile.ini
+            try
+            {
+                Sta(() =>
+                {
+                    login f = new login();
+                    f.Show();
+                    // 管理仓库 and, over it, the dialog whose answer logs out
+                    Form outer = new Form(), inner = new Form();
+                    bool returned = false, stuck = false;
+                    outer.Shown += (s, e) => { inner.ShowDialog(); returned = true; };
+                    inner.Shown += (s, e) => f.logout();
+                    // should a dialog stay in its modal loop, end the loops
+                    System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 3000 };
+                    guard.Tick += (s, e) => { stuck = true; Application.ExitThread(); };
+                    guard.Start();
+                    outer.ShowDialog();
+                    guard.Dispose();
+                    Assert.False(stuck);
+                    Assert.True(returned);
+                    Assert.True(f.Visible);
+                    Assert.True(f.Enabled);
+                    f.Dispose();
+                });
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
         public void SeededBossLogsInAndWrongPasswordIsRefused()
         {
             string dir = TempDir();

@@ -103,6 +103,44 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
+        public void BillPagesShownAgainOfferWhatWasAddedAndKeepTheirChoice()
+        {
+            TestDb.Fresh();
+            ClassUser.LoginedUser = new ClassUser(1, "admin", "", true, true);
+            Product("产品A", "6901", 1000, false);
+            Sta(() =>
+            {
+                using (newMain main = new newMain())
+                {
+                    main.Show();
+                    Invoke(main, "buy_Click");
+                    GoodsInandReback g = Get<StockPage>(main, "_stockPage").goodsInandReback1;
+                    Assert.Equal(0, g.comboBox1.Items.Count);
+                    Invoke(main, "sale_Click");
+                    SalePage sp = Get<SalePage>(main, "newSalePage");
+                    saleOut so = sp.saleOut1;
+
+                    // added elsewhere while the pages are kept
+                    DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'','','',0)", "甲供应商");
+                    DBHelper.ExecuteNonQuery("insert into Changku(changkuname,status,changkutype) values(@n,1,1)", "二号仓");
+                    Invoke(main, "buy_Click");
+                    Assert.Equal("甲供应商", g.comboBox1.Text);
+                    Invoke(main, "sale_Click");
+                    Pick(so.comboWare, "二号仓");
+
+                    sp.tabControl1.SelectedIndex = 1;
+                    sp.tabControl1.SelectedIndex = 0;
+                    Assert.Equal("二号仓", so.comboWare.Text);
+                    Invoke(main, "buy_Click");
+                    DBHelper.ExecuteNonQuery("insert into Changku(changkuname,status,changkutype) values(@n,1,1)", "三号仓");
+                    Invoke(main, "sale_Click");
+                    Assert.Equal(3, so.comboWare.Items.Count);
+                    Assert.Equal("二号仓", so.comboWare.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void TransferAndCalibration_MoveAndCorrectStock()
         {
             using (Form f = new Form())

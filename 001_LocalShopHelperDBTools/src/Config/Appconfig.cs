@@ -22,7 +22,7 @@ namespace LocalShopHelper.Config
         public static bool smallBillPrint = false;
         public static float left = 0;
         public static float top = 0;
-        public static float width = 0;
+        public static float width = 280;
         public static int heightadd = 0;
     }
 }
