@@ -435,7 +435,7 @@ namespace LocalShopHelper
 
         private void searchText1_IcoOnClick(object sender, EventArgs e)
         {
-            prosearch(1);
+            if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
         }
 
         [DefaultValue(true)]

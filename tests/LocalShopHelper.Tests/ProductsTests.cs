@@ -62,7 +62,7 @@ namespace LocalShopHelper.Tests
                     f.Controls.Add(home);
                     f.Show();
                     DataGridView grid = Get<DataGridView>(home, "dataGridView1");
-                    foreach (string handler in new[] { "searchText1_TextPressEnter", "produTypeTree1_AfterSelect", "checkBox2_CheckedChanged" })
+                    foreach (string handler in new[] { "searchText1_TextPressEnter", "produTypeTree1_AfterSelect", "checkBox2_CheckedChanged", "searchText1_IcoOnClick" })
                     {
                         home.toolPages1.ThisPage = 2;
                         Assert.NotEqual("笔0", ((ProductRow)grid.Rows[0]).ThisInfo.pru_name);
