@@ -248,7 +248,12 @@ namespace LocalShopHelper
 
         private void produTypeTree1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // a new search starts at page 1; a page change searches through PageChenged
+            prosearchFirstPage();
+        }
+
+        // a new search starts at page 1; a page change searches through PageChenged
+        private void prosearchFirstPage()
+        {
             if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
         }
 
@@ -348,7 +353,7 @@ namespace LocalShopHelper
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
         {
-            if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
+            prosearchFirstPage();
         }
 
         private void searchText1_TextPressEnter(object sender, EventArgs e)
@@ -357,7 +362,7 @@ namespace LocalShopHelper
             // the search is never run twice. Nodes[0] must exist.
             if (produTypeTree1.SelectedNode == null || produTypeTree1.SelectedNode == produTypeTree1.Nodes[0])
             {
-                if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
+                prosearchFirstPage();
             }
             else
                 produTypeTree1.SelectedNode = produTypeTree1.Nodes[0];
@@ -435,7 +440,7 @@ namespace LocalShopHelper
 
         private void searchText1_IcoOnClick(object sender, EventArgs e)
         {
-            if (toolPages1.ThisPage == 1) prosearch(1); else toolPages1.ThisPage = 1;
+            prosearchFirstPage();
         }
 
         [DefaultValue(true)]
