@@ -35,9 +35,9 @@ namespace LocalShopHelper.Objects
         /// </summary>
         public static bool Chexiao(int id) {
             ///先查出来是什么钱
-            DataTable dt = DBHelper.DBselect("Select * from [clashTable] where id=@i", id);
-            // Only an exact single match is reversed. The stored amount is taken back from the
-            // balance and the entry is marked with status 0.
+            DataTable dt = DBHelper.DBselect("Select * from [clashTable] where id=@i and status<>0", id);
+            // Only an exact single match not yet reversed is reversed. The stored amount is taken
+            // back from the balance and the entry is marked with status 0.
             if (dt.Rows.Count == 1) {
                 int addmoney = Convert.ToInt32(dt.Rows[0]["money"]);
                 DBHelper.ExecuteNonQuery("update [M] set [m]=[m]-@im", addmoney);
@@ -48,12 +48,12 @@ namespace LocalShopHelper.Objects
         }
 
         /// <summary>
-        /// Reverses by the make text, limited to classType 4 or below. No match or several matches
-        /// change nothing and return false.
+        /// Reverses by the make text, limited to classType 4 or below and entries not yet
+        /// reversed. No match or several matches change nothing and return false.
         /// </summary>
         public static bool Chexiao(string sm) {
             ///先查出来是什么钱
-            DataTable dt = DBHelper.DBselect("Select * from [clashTable] where classType<=4 and make=@i", sm);
+            DataTable dt = DBHelper.DBselect("Select * from [clashTable] where classType<=4 and make=@i and status<>0", sm);
             if (dt.Rows.Count == 1) {
                 int addmoney = Convert.ToInt32(dt.Rows[0]["money"]);
                 DBHelper.ExecuteNonQuery("update [M] set [m]=[m]-@im", addmoney);

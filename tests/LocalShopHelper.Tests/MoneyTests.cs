@@ -151,5 +151,19 @@ namespace LocalShopHelper.Tests
             mp.getmoney();
             return mp;
         }
+
+        [Fact]
+        public void AnEntryReversedAgainLeavesTheBalance()
+        {
+            TestDb.Fresh();
+            ClassUser.LoginedUser = new ClassUser(1);
+            int id = JiZhang.AddMoney(-1250, DateTime.Now, 9, "房租");
+            JiZhang.AddMoney(3000, DateTime.Now, 1, "1000001");
+            Assert.True(JiZhang.Chexiao(id));
+            Assert.False(JiZhang.Chexiao(id));
+            Assert.True(JiZhang.Chexiao("1000001"));
+            Assert.False(JiZhang.Chexiao("1000001"));
+            Assert.Equal(0, Int("select m from M"));
+        }
     }
 }
