@@ -514,9 +514,8 @@ namespace LocalShopHelper.Objects
             Pvalue = Convert.ToInt32(dr["pru_PFjia"]) * 0.01;
             pym = dr["pru_pym"].ToString();
             tctype = (int)dr["ticType"];
-            // The commission value is not divided by 100 here, but saveP and update multiply it by
-            // 100. Loading and then saving therefore scales it up, for example 5 becomes 500.
-            tcvalue = (int)dr["ticvalue"];
+            // The commission is stored in hundredths like the prices: 500 becomes 5.
+            tcvalue = (int)dr["ticvalue"]*0.01;
             input_name_ = dr["input_name"].ToString();
             _addtime = (DateTime)dr["add_time"];
 

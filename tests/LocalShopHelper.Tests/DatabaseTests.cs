@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using LocalShopHelper.DBTools;
+using LocalShopHelper.Objects;
 using Xunit;
 
 namespace LocalShopHelper.Tests
@@ -73,6 +74,17 @@ namespace LocalShopHelper.Tests
             Assert.Equal("none", again.GetString("section1", "key1", "none"));
             again.DeleteSection("section2");
             Assert.Equal(new[] { "section1" }, again.GetSectionNames());
+        }
+
+        [Fact]
+        public void AProductLoadedAndSavedKeepsItsCommission()
+        {
+            TestDb.Fresh();
+            // a commission of 5.00 a unit
+            DBHelper.ExecuteNonQuery("insert into product(pru_name,pru_pin,ticType,ticvalue) values(@n,@p,0,500)", "钢笔", "P1");
+            int id = Convert.ToInt32(DBHelper.DBselect("select max(ID) from product").Rows[0][0]);
+            Assert.Equal(1, new classProduct__(id).update());
+            Assert.Equal(500, Convert.ToInt32(DBHelper.DBselect("select ticvalue from product where ID=@i", id).Rows[0][0]));
         }
     }
 }
