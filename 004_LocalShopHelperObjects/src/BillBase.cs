@@ -408,13 +408,12 @@ namespace LocalShopHelper.Objects
         /// <summary>
         /// Adds AddCount units worth AddCount × Price to a product's stock in one warehouse.
         /// Negative counts take stock out. The row is updated first, and a new row is inserted only
-        /// when no row matched. The update multiplies as long to avoid overflow. The insert
-        /// multiplies as int.
+        /// when no row matched. Both multiply as long to avoid overflow.
         /// </summary>
         private void WriteKC(int Pid, int wareID, int AddCount, int Price)
         {
             if (DBHelper.ExecuteNonQuery("update [product_KC] set [alljz]=[alljz]+@ajz,[p_count]=[p_count]+@count where [Product_id]=@pid and [fd_id]=@wareid", AddCount * Convert.ToInt64(Price), AddCount, Pid, wareID) == 0)
-                DBHelper.ExecuteNonQuery("insert into [product_KC]([fd_id],[product_id],[alljz],[p_count]) values(@wareid,@pid,@ajz,@count)", wareID, Pid, AddCount * Price, AddCount);
+                DBHelper.ExecuteNonQuery("insert into [product_KC]([fd_id],[product_id],[alljz],[p_count]) values(@wareid,@pid,@ajz,@count)", wareID, Pid, AddCount * Convert.ToInt64(Price), AddCount);
         }
         /// <summary>
         /// 保存单据
@@ -475,16 +474,14 @@ namespace LocalShopHelper.Objects
                             WriteKC(b.Pid, this.To_ID, b.ProductCount,b.PriceInt);
                             break;
                         case BillType.Sale:
-                            // The cost is read before stock leaves the warehouse and read again
-                            // afterwards. The second value is the one stored as P_CBjia, and
-                            // voiding restocks at that price.
+                            // The cost is read before stock leaves the warehouse; it is stored as
+                            // P_CBjia, and voiding restocks at that price.
                             b.CBprice = GetProductPrice(b.ProductInfo, this.From_ID);
                             WriteKC(b.Pid, this.From_ID, -b.ProductCount, b.CBprice);
                             // pticType and pticValue are declared outside the loop, so a type that
                             // does not set them reuses the last values set, which start at 0.
                             pticType = b.TicType;
                             pticValue = b.TicValue;
-                            b.CBprice = GetProductPrice(b.ProductInfo, this.From_ID);
                             break;
                         case BillType.SaleReBack:
                             WriteKC(b.Pid, this.From_ID, b.ProductCount, b.CBprice);

@@ -70,8 +70,9 @@ namespace LocalShopHelper.Objects
         /// <param name="id"></param>
         public bool SetDianmian(int id)
         {
-            // Writes changkutype 0 for the given id, regardless of this object's fields.
-            string sql = "update changku set changkutype = 0 where [id] =@ckid";
+            // Writes changkutype 1, as ckAdd does for a store front, for the given id, regardless
+            // of this object's fields.
+            string sql = "update changku set changkutype = 1 where [id] =@ckid";
             return DBHelper.ExecuteNonQuery(sql, id) > 0;
         }
 

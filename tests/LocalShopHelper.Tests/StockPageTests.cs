@@ -175,5 +175,75 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(-30000, Int("select m from M"));
             }
         }
+
+        [Fact]
+        public void FirstPurchaseOfALargeValueStoresTheWholeStockValue()
+        {
+            using (Form f = new Form())
+            {
+                TestDb.Fresh();
+                ClassUser.LoginedUser = new ClassUser("admin");
+                DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'','','',0)", "甲供应商");
+                int ware = Int("select min(ID) from Changku where status=1");
+                ProductInfo d = Product("手机D", "6904", 50000, false);
+                StockPage page = new StockPage { Dock = DockStyle.Fill };
+                f.Controls.Add(page);
+                f.Show();
+                GoodsInandReback g = page.goodsInandReback1;
+                Pick(g.comboBox1, "甲供应商");
+                // 500 at 500.00: the first stock row of D in the warehouse
+                Row(g, d, "500", "500");
+                Assert.NotEqual(0L, g.Save());
+                Assert.Equal(50000L * 50000, Long("select alljz from product_KC where product_id=@p and fd_id=@w", d.id, ware));
+            }
+        }
+
+        /// <summary>
+        /// The warehouse page on a shown form, the first warehouse chosen.
+        /// </summary>
+        static Stroage Wares(Form f)
+        {
+            Stroage s = new Stroage { Dock = DockStyle.Fill };
+            f.Controls.Add(s);
+            f.Show();
+            return s;
+        }
+
+        [Fact]
+        public void TheOnlyEnabledWarehouseIsRenamed()
+        {
+            TestDb.Fresh();
+            int ware = Int("select ID from Changku");
+            Sta(() =>
+            {
+                using (Form f = new Form())
+                {
+                    Stroage s = Wares(f);
+                    Set(s, "textbox1", "总店");
+                    Assert.Equal(0, Dialogs(() => Invoke(s, "button1_Click")));
+                }
+            });
+            Assert.Equal("总店", One("select changkuname from Changku where ID=@i", ware).ToString());
+            Assert.Equal(1, Int("select status from Changku where ID=@i", ware));
+        }
+
+        [Fact]
+        public void AWarehouseSetAsShopFrontShowsAsOne()
+        {
+            TestDb.Fresh();
+            Assert.True(new changku("二号仓", true, false).ckAdd());
+            int ware = Int("select max(ID) from Changku");
+            Assert.True(new changku("").SetDianmian(ware));
+            Sta(() =>
+            {
+                using (Form f = new Form())
+                {
+                    Stroage s = Wares(f);
+                    Get<ListBox>(s, "listBox1").SelectedIndex = 1;
+                    Assert.Equal("二号仓", Get<Control>(s, "textbox1").Text);
+                    Assert.True(Get<CheckBox>(s, "checkBox2").Checked);   // 设为店面
+                }
+            });
+        }
     }
 }
