@@ -114,8 +114,8 @@ CREATE TABLE BillProductCode (
     ProduceCode NVARCHAR(100) DEFAULT ''
 );
 
--- Changku: warehouses; status 1 = enabled; changkutype 0 = the shop front
--- (productHome takes the changkutype 0 row as the default warehouse).
+-- Changku: warehouses; status 1 = enabled; changkutype 1 = the shop front, as changku writes it
+-- (productHome takes the changkutype 1 row as the default warehouse).
 CREATE TABLE Changku (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     changkuname NVARCHAR(50) DEFAULT '',
@@ -269,7 +269,7 @@ CREATE TABLE classTypeTable (
 INSERT INTO users (ID, username, password, usertype, CanSeeInPrice) VALUES (1, 'admin', '', 1, 1);
 INSERT INTO shopinformation (ID, shopname, saletype) VALUES (1, '我的店铺', 3);
 INSERT INTO sysconfig (autocopy, copytime) VALUES ('0', 'day');
-INSERT INTO Changku (ID, changkuname, status, changkutype) VALUES (1, '店面', 1, 0);
+INSERT INTO Changku (ID, changkuname, status, changkutype) VALUES (1, '店面', 1, 1);
 INSERT INTO dzfangan (ID, FANGAN_name, mark, fantype) VALUES (1, '默认', '默认方案', 0);
 INSERT INTO clients (id, clientname, clienttype) VALUES (1, '默认客户', 1);
 INSERT INTO M (m) VALUES (0);

@@ -239,8 +239,8 @@ namespace LocalShopHelper
         /// <returns></returns>
         private int getStoreID()
         {
-            DataTable d1 = DBHelper.DBselect("select * from changku where changkutype = 0");
-            // Throws when no warehouse has changkutype 0; with several, the first row returned is
+            DataTable d1 = DBHelper.DBselect("select * from changku where changkutype = 1");
+            // Throws when no warehouse has changkutype 1; with several, the first row returned is
             // used.
             return int.Parse(d1.Rows[0][0].ToString());
         }

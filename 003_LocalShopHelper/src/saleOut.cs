@@ -38,8 +38,8 @@ namespace LocalShopHelper
 
         private void LoadWares()
         {
-            // The shop front (changkutype 0, as changku.SetDianmian writes it) comes first.
-            DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype,ID");
+            // The shop front (changkutype 1, as changku.SetDianmian writes it) comes first.
+            DataTable dt = DBHelper.DBselect("select * from Changku where status=1 order by changkutype desc,ID");
             // the chosen warehouse stays chosen while it still exists
             int ware = comboWare.SelectedItem == null ? 0 : ((changku)comboWare.SelectedItem).Kid;
             comboWare.Items.Clear();
