@@ -50,8 +50,8 @@ namespace LocalShopHelper.DBTools
         public static void closeconn()
         {
             closedb = true;
-            // Throws if the connection was never created, because _Dbconn is still null.
-            _Dbconn.Close();
+            if (_Dbconn != null)
+                _Dbconn.Close();
         }
         private static void Dbconn_StateChange(object sender, StateChangeEventArgs e)
         {
@@ -137,7 +137,7 @@ namespace LocalShopHelper.DBTools
             return DBselect(cmd, pagesize, page);
         }
 
-        static Regex r = new Regex("@[A-Za-z_]+", RegexOptions.None); //解析SQL字符串中字段名
+        static Regex r = new Regex("@[A-Za-z_][A-Za-z0-9_]*", RegexOptions.None); //解析SQL字符串中字段名
         /// <summary>
         /// 创建加入参数后的command对象
         /// </summary>

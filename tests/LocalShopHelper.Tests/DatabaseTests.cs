@@ -74,5 +74,17 @@ namespace LocalShopHelper.Tests
             again.DeleteSection("section2");
             Assert.Equal(new[] { "section1" }, again.GetSectionNames());
         }
+
+        [Fact]
+        public void NumberedPlaceholdersBindUnderTheirWholeNames()
+        {
+            TestDb.Fresh();
+
+            DBHelper.ExecuteNonQuery("insert into users(username,password) values(@p1,@p2)", "bob", "pw");
+            DataTable dt = DBHelper.DBselect("select password from users where username=@p1", "bob");
+
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("pw", dt.Rows[0][0]);
+        }
     }
 }
