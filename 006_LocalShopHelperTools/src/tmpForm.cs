@@ -78,42 +78,42 @@ namespace LocalShopHelper.Tools
 
             // Resource names must match the embedded path exactly. A wrong name makes
             // GetManifestResourceStream return null and the constructor fail.
-            System.Drawing.Bitmap tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.bordertr.bmp")));
+            System.Drawing.Bitmap tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.bordertr.bmp");
             ptbtr.BackgroundImage = tmpbmp;
             Bitmap bmp = this.ptbtr.BackgroundImage as Bitmap;
             // Pure magenta (255,0,255) is the transparency key for the corner and side pieces. The
             // top and bottom strips below are not keyed.
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.bordertl.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.bordertl.bmp");
             ptbtl.BackgroundImage = tmpbmp;
             bmp = this.ptbtl.BackgroundImage as Bitmap;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.borderbl.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.borderbl.bmp");
             ptbbl.BackgroundImage = tmpbmp;
             bmp = this.ptbbl.BackgroundImage as Bitmap;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.borderbr.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.borderbr.bmp");
             ptbbr.BackgroundImage = tmpbmp;
             bmp = this.ptbbr.BackgroundImage as Bitmap;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.borderml.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.borderml.bmp");
             ptbml.BackgroundImage = tmpbmp;
             bmp = this.ptbml.BackgroundImage as Bitmap;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.bordermr.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.bordermr.bmp");
             ptbmr.BackgroundImage = tmpbmp;
             bmp = this.ptbmr.BackgroundImage as Bitmap;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.bordertm.bmp")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.bordertm.bmp");
             panelt.BackgroundImage = tmpbmp;
 
-            tmpbmp = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.border.borderbm.png")));
+            tmpbmp = resBitmap("LocalShopHelper.Tools.Res.border.borderbm.png");
             panelb.BackgroundImage = tmpbmp;
 
             #endregion
@@ -127,7 +127,7 @@ namespace LocalShopHelper.Tools
             // pressed. For close the frames start at 0, 37 and 74, so the image must be at least
             // 111 px wide or Clone throws. Magenta is keyed out before cloning so every frame
             // keeps the transparency.
-            Bitmap btnImage = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.CloseBtn.png")));
+            Bitmap btnImage = resBitmap("LocalShopHelper.Tools.Res.CloseBtn.png");
             bmp = btnImage;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
@@ -139,10 +139,11 @@ namespace LocalShopHelper.Tools
             this.btclose.MoveImage = btnm;
             this.btclose.DownImage = btnd;
             this.btclose.BackgroundImage = btnn;
+            btnImage.Dispose();
 
 
 
-            btnImage = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.MinBtn.png")));
+            btnImage = resBitmap("LocalShopHelper.Tools.Res.MinBtn.png");
             bmp = btnImage;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
@@ -154,10 +155,11 @@ namespace LocalShopHelper.Tools
             this.btmin.MoveImage = btnm;
             this.btmin.DownImage = btnd;
             this.btmin.BackgroundImage = btnn;
+            btnImage.Dispose();
 
 
 
-            btnImage = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.MaxBtn.png")));
+            btnImage = resBitmap("LocalShopHelper.Tools.Res.MaxBtn.png");
             bmp = btnImage;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
@@ -169,9 +171,10 @@ namespace LocalShopHelper.Tools
             this.btmax.MoveImage = btnm;
             this.btmax.DownImage = btnd;
             this.btmax.BackgroundImage = btnn;
+            btnImage.Dispose();
 
 
-            btnImage = new Bitmap(Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("LocalShopHelper.Tools.Res.RestrBtn.png")));
+            btnImage = resBitmap("LocalShopHelper.Tools.Res.RestrBtn.png");
             bmp = btnImage;
             bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
 
@@ -183,6 +186,7 @@ namespace LocalShopHelper.Tools
             this.btres.MoveImage = btnm;
             this.btres.DownImage = btnd;
             this.btres.BackgroundImage = btnn;
+            btnImage.Dispose();
 
 
 
@@ -192,6 +196,17 @@ namespace LocalShopHelper.Tools
 
         }
 
+
+        /// <summary>
+        /// A copy of an embedded image; the resource stream and the image decoded from it are
+        /// freed at once, so the copy is all that is kept.
+        /// </summary>
+        private static Bitmap resBitmap(string name)
+        {
+            using (System.IO.Stream st = Assembly.GetExecutingAssembly().GetManifestResourceStream(name))
+            using (Image img = Image.FromStream(st))
+                return new Bitmap(img);
+        }
 
         #region 标题栏功能
 
@@ -295,7 +310,7 @@ namespace LocalShopHelper.Tools
                 else
                 {
                     btmax.Top = 2;
-                    this.btmin.Left = this.Width - (73 + 47);
+                    this.btmin.Left = this.Width - 104;
                 }
             }
         }
@@ -449,9 +464,9 @@ namespace LocalShopHelper.Tools
 
                     base.WndProc(ref m);
                     // LParam packs the screen X in the low 16 bits and Y in the high 16 bits. Both
-                    // are masked to unsigned 16-bit values before conversion to client
-                    // coordinates.
-                    Point vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                    // are signed 16-bit values, negative on a monitor left of or above the primary
+                    // one, and are read as such before conversion to client coordinates.
+                    Point vPoint = new Point((short)(int)m.LParam, (short)((int)m.LParam >> 16));
                     vPoint = PointToClient(vPoint);
                     if (vPoint.X <= 5)
                         if (vPoint.Y <= 5)
