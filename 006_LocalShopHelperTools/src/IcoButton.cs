@@ -135,7 +135,12 @@ namespace LocalShopHelper.Tools
 				{
 					// The idle look rebuilds the brightened copy on every paint when ishd is set.
 					if(ishd)
-						g.DrawImage( GetImageRect(new Bitmap(this.Image),0), r);
+					{
+						// Both the copy and the brightened bitmap are freed once drawn.
+						using (Bitmap src = new Bitmap(this.Image))
+						using (Bitmap hd = GetImageRect(src,0))
+							g.DrawImage(hd, r);
+					}
 					else
 						g.DrawImage(this.Image,r);
 				}
