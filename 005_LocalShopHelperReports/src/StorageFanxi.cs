@@ -80,9 +80,10 @@ namespace LocalShopHelper.Reports
             InSql += " FROM         DJ_Con INNER JOIN";
             InSql += " DJ_title ON DJ_Con.DJ_pin = DJ_title.dj_pin INNER JOIN";
             InSql += " product ON DJ_Con.P_ID = product.ID ";
-            // Only status 0 lines with a nonzero from_id strictly between the two times are
-            // summed; products without such lines are absent from the report.
-            InSql += " WHERE (DJ_Con.status = 0) and DJ_title.djtype in (3,4) and DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime and from_id<>0 GROUP BY  product.pru_type,product.pru_pin,product.pru_name, pin_size";
+            // Only status 0 lines with a nonzero from_id from the start time through the whole
+            // end second (times are stored with fractions of a second) are summed; products
+            // without such lines are absent from the report.
+            InSql += " WHERE (DJ_Con.status = 0) and DJ_title.djtype in (3,4) and DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') and from_id<>0 GROUP BY  product.pru_type,product.pru_pin,product.pru_name, pin_size";
             string InstorageParam = InSql;
             object[] Psrm = new object[] { Ftime, Etime };
             StorageIn = DBHelper.DBselect(InstorageParam, Psrm);
