@@ -100,8 +100,6 @@ namespace money
             // insert, so calling save again on the same object runs the insert path a second time.
             if (ID == 0)//新记录
             {
-                // The duplicate check runs only for new records. A rename through the update path
-                // can still collide with an existing name.
                 DataTable table = DBHelper.DBselect(@"select * from [classTypeTable] where [cfname]=@v", new object[1] { _name });
                 if (table.Rows.Count > 0)
                 {
@@ -116,6 +114,11 @@ namespace money
             }
             else
             {
+                // A rename to the name of another category is refused, as for new records.
+                if (DBHelper.DBselect(@"select * from [classTypeTable] where [cfname]=@v and ID<>@i", new object[2] { _name, ID }).Rows.Count > 0)
+                {
+                    return false;
+                }
                 // The cells are refreshed before the update is written, so the grid shows the
                 // edited values even when the update changes no row.
                 Cellsetvalue();
