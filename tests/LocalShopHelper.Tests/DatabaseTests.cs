@@ -86,5 +86,17 @@ namespace LocalShopHelper.Tests
             Assert.Equal(1, new classProduct__(id).update());
             Assert.Equal(500, Convert.ToInt32(DBHelper.DBselect("select ticvalue from product where ID=@i", id).Rows[0][0]));
         }
+
+        [Fact]
+        public void NumberedPlaceholdersBindUnderTheirWholeNames()
+        {
+            TestDb.Fresh();
+
+            DBHelper.ExecuteNonQuery("insert into users(username,password) values(@p1,@p2)", "bob", "pw");
+            DataTable dt = DBHelper.DBselect("select password from users where username=@p1", "bob");
+
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("pw", dt.Rows[0][0]);
+        }
     }
 }
