@@ -82,7 +82,7 @@ namespace LocalShopHelper.Reports
             Comstr +="  SUM(case DJ_title.djtype when 1 then DJ_Con.P_count*0.01 else 0.0 end ) AS SaleCount,";
             Comstr += " SUM(case DJ_title.djtype when 1 then CAST(DJ_Con.P_Danjia as DECIMAL)*0.01 * CAST(DJ_Con.P_count as DECIMAL)/100 * DJ_Con.Zhekou *0.01 else 0.0 end ) AS SaleSum, ";
             Comstr += "  SUM(case DJ_title.djtype when 1 then DJ_Con.P_CBjia * DJ_Con.P_count*0.01 * 0.01 else 0.0 end) AS SaleCB   FROM  DJ_Con INNER JOIN   DJ_title ON DJ_Con.DJ_pin = DJ_title.dj_pin INNER JOIN   product ON DJ_Con.P_ID = product.ID  ";
-            Comstr += "  WHERE     (DJ_Con.status = 0) and DJ_title.djtype in (1,2) and DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime GROUP BY  product.pru_type,product.pru_pin,product.pru_name) AS a";
+            Comstr += "  WHERE     (DJ_Con.status = 0) and DJ_title.djtype in (1,2) and DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') GROUP BY  product.pru_type,product.pru_pin,product.pru_name) AS a";
             myDT = DBHelper.DBselect(Comstr, BeginTime, EndTime);            
             return myDT;
         }
@@ -100,7 +100,7 @@ namespace LocalShopHelper.Reports
             sql += " FROM    DJ_title LEFT OUTER JOIN DJ_Con ON DJ_title.dj_pin = DJ_Con.DJ_pin ";
             // Grouping by dj_pin keeps each document's Zhongjinger to one row, however many lines
             // it has.
-            sql += " WHERE     (DJ_Con.status = 0) AND (DJ_title.status = 0) AND (DJ_title.djtype IN (1, 2)) and DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime  GROUP BY DJ_title.Zhongjinger, DJ_title.djtype, DJ_title.dj_pin ";
+            sql += " WHERE     (DJ_Con.status = 0) AND (DJ_title.status = 0) AND (DJ_title.djtype IN (1, 2)) and DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second')  GROUP BY DJ_title.Zhongjinger, DJ_title.djtype, DJ_title.dj_pin ";
             return DBHelper.DBselect(sql, BeginTime, EndTime);
         }
 

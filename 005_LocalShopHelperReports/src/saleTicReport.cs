@@ -40,7 +40,7 @@ namespace LocalShopHelper.Reports
 " * 0.01 WHEN 1 THEN DJ_Con.ticvalue * 0.01 * DJ_Con.P_count / 100 * DJ_Con.Zhekou / 100 * DJ_Con.P_Danjia / 100 * 0.01 ELSE 0 END AS decimal(10, 2))  " +
 " else    CAST(CASE DJ_Con.tictype WHEN 0 THEN DJ_Con.ticvalue * -0.01 * CAST(DJ_Con.P_count as decimal)* 0.01 WHEN 1 THEN DJ_Con.ticvalue * -0.01 * DJ_Con.P_count / 100 * DJ_Con.Zhekou / 100 * DJ_Con.P_Danjia / 100 * 0.01 ELSE 0 END AS decimal(10, 2)) end AS pru_TicSum,CASE DJ_title.djtype WHEN 1 THEN CAST(CAST( DJ_Con.P_count as decimal) * 0.01 * DJ_Con.Zhekou / 100 * DJ_Con.P_Danjia * 0.01 AS decimal(10, 2)) ELSE  CAST(CAST(DJ_Con.P_count as decimal) * -0.01 * DJ_Con.Zhekou / 100 * DJ_Con.P_Danjia * 0.01 AS decimal(10, 2)) end AS saleSum, DJ_title.dj_pin " +
 " FROM users INNER JOIN DJ_title ON users.ID = DJ_title.saleMan INNER JOIN DJ_Con ON DJ_title.dj_pin = DJ_Con.DJ_pin INNER JOIN product ON DJ_Con.P_ID = product.ID " +
-" WHERE  (DJ_Con.ticvalue > 0) and dj_title.djtype in (1,2) and DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime and DJ_title.status=0";
+" WHERE  (DJ_Con.ticvalue > 0) and dj_title.djtype in (1,2) and DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') and DJ_title.status=0";
 
 
 
@@ -54,7 +54,7 @@ namespace LocalShopHelper.Reports
 " FROM  DJ_title INNER JOIN" +
 " DJ_Con ON DJ_title.dj_pin = DJ_Con.DJ_pin INNER JOIN" +
 " users ON DJ_title.saleMan = users.ID" +
-" where  DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime and dj_title.djtype in (1,2) and DJ_title.status=0" +
+" where  DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') and dj_title.djtype in (1,2) and DJ_title.status=0" +
 " group by users.username, DJ_title.Zhongjinger,DJ_title.dj_pin,DJ_title.djtype";
             dt[0] = DBHelper.DBselect(saleTic,BeginTime,EndTime);
             dt[1] = DBHelper.DBselect(Gou, BeginTime, EndTime);
@@ -97,7 +97,7 @@ namespace LocalShopHelper.Reports
 " case DJ_title.djtype when 1 then CAST(SUM(DJ_Con.P_CBjia*0.01 *DJ_Con.P_count*0.01 ) AS decimal(10, 2)) else  -CAST(SUM(DJ_Con.P_CBjia*0.01 *DJ_Con.P_count*0.01 ) AS decimal(10, 2)) end AS 成本" +
 " FROM         DJ_title INNER JOIN " +
 "                      DJ_Con ON DJ_title.dj_pin = DJ_Con.DJ_pin INNER JOIN " +
-"                      users ON DJ_title.saleMan = users.ID WHERE  DJ_title.Jiaoyi_time>@BeginTime and DJ_title.Jiaoyi_time<@EndTime and" +
+"                      users ON DJ_title.saleMan = users.ID WHERE  DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') and" +
 "     (DJ_title.djtype IN (1, 2)) AND (DJ_title.status = 0) GROUP BY users.username, DJ_title.Zhongjinger, DJ_title.dj_pin,DJ_title.djtype";
                 reportViewer1.LocalReport.ReportEmbeddedResource = "LocalShopHelper.Reports.SaleTicpf.rdlc";
                 DataTable dtyj = DBHelper.DBselect(pf, begintime,endtime);
