@@ -212,7 +212,10 @@ namespace LocalShopHelper.Objects
                         f.Controls.Add(dd);
                         f.StartPosition = FormStartPosition.CenterScreen;
                         f.ShowDialog();
-                        copy();
+                        if (File.Exists(Application.StartupPath + "\\gregn50.dll"))
+                        {
+                            copy();
+                        }
                     }
                 }
                 if (j == 0 && !File.Exists("C:\\\\grdes50.dll"))
@@ -235,7 +238,10 @@ namespace LocalShopHelper.Objects
                         f.Controls.Add(dd);
                         f.StartPosition = FormStartPosition.CenterScreen;
                         f.ShowDialog();
-                        copy();
+                        if (File.Exists(Application.StartupPath + "\\grdes50.dll"))
+                        {
+                            copy();
+                        }
                     }
                 }
             }

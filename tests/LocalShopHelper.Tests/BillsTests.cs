@@ -141,5 +141,23 @@ namespace LocalShopHelper.Tests
             Assert.Equal("1", report.ControlByName("printcount").AsStaticBox.Text);
             Assert.Equal(1, Int("select printcount from DJ_title"));
         }
-    }
+    
+        [Fact]
+        public void PrintControlThatCannotBeDownloadedIsAskedForOnce()
+        {
+            ProductInfo pf = Shop();
+            BillBase buy = Save(BillType.Stock, 1, 1, 3000, 0, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+            PrintLargeBill print = new PrintLargeBill("采购进货单.qmr", buy);
+            // the download window closes itself once the download (here: no such host) fails
+            var windows = new System.Collections.Generic.HashSet<Form>();
+            System.Threading.Thread th = new System.Threading.Thread(() => Dialogs(() => Call(print, "copy"), DialogResult.None, f => windows.Add(f)));
+            th.SetApartmentState(System.Threading.ApartmentState.STA);
+            th.IsBackground = true;
+            th.Start();
+            bool ended = th.Join(20000);
+            if (!ended) th.Abort();
+            Assert.True(ended);
+            Assert.Single(windows);
+        }
+}
 }
