@@ -124,7 +124,8 @@ namespace LocalShopHelper.Objects
 
         /// <summary>
         /// DownloadFile blocks, so downloads run on their own thread to keep the window responsive.
-        /// The catch covers only creating and starting that thread.
+        /// A failed download ends that thread quietly; the missing templates are fetched at the
+        /// next login.
         /// </summary>
         private void update_Load(object sender, EventArgs e)
         {
@@ -135,7 +136,13 @@ namespace LocalShopHelper.Objects
                 {
                     th = new Thread(delegate()
                     {
-                        start(this.list[0]);
+                        try
+                        {
+                            start(this.list[0]);
+                        }
+                        catch
+                        {
+                        }
                     });               //委派
                     th.Start();
                     Thread.Sleep(100);
