@@ -173,10 +173,13 @@ namespace LocalShopHelper.Objects
                 }
 
 
-                // Quantity, unit and price go on the line below the wrapped name, so each item
-                // takes at least two lines.
+                // Quantity, unit and (when printed) price go on the line below the wrapped name,
+                // so each item takes at least two lines.
                 e.Graphics.DrawString(dr["数量"].ToString() + " " + dr["单位"].ToString(), RowFont, Brushes.Black, right / 5, top);
-                e.Graphics.DrawString(dr["单价"].ToString(), RowFont, Brushes.Black, right / 5 * 3, top);
+                if (isprintinprice)
+                {
+                    e.Graphics.DrawString(dr["单价"].ToString(), RowFont, Brushes.Black, right / 5 * 3, top);
+                }
                 top += height;
             }
             #endregion
@@ -198,6 +201,7 @@ namespace LocalShopHelper.Objects
             int np22 = endwidth;
             Point npp2 = new Point(np22, (int)top);
             e.Graphics.DrawLine(p, npp1, npp2);
+            p.Dispose();
             top += 2;
             String time = DateTime.Now.ToString();
             e.Graphics.DrawString(time, RowFont, brush, left, top);
@@ -288,14 +292,16 @@ namespace LocalShopHelper.Objects
                     }
 
                 }
-                // For stock bills, when the user cannot see in-prices, isprintinprice keeps its
-                // value from an earlier call.
+                // Stock bills print unit prices only when the user may see in-prices and asks
+                // for them.
                 if (_bill.BType == BillType.Stock || _bill.BType == BillType.StockReBack)
                 {
                     if (ClassUser.LoginedUser.CanSeeInPrice)
                     {
                         isprintinprice = Util.YesNo_msgbox("是否打印单价");
                     }
+                    else
+                        isprintinprice = false;
                 }
                 else
                     isprintinprice = true;
@@ -356,16 +362,16 @@ namespace LocalShopHelper.Objects
                 SizeF ssd = graphics.MeasureString(n, RowFont);
 
                 w = ssd.Width;
-                // A name over one width adds 1 line, and a name over two but under three widths
-                // adds 2. Wider names add nothing.
+                // A name over one width adds 1 line, and each further width it spans adds one
+                // more.
                 float lines = w / endwidth;
                 if (lines > 1 && lines <= 2)
                 {
                     count2++;
                 }
-                else if (lines > 2 && lines < 3)
+                else if (lines > 2)
                 {
-                    count2 += 2;
+                    count2 += (int)Math.Ceiling(lines) - 1;
                 }
             }
             #endregion
@@ -373,11 +379,11 @@ namespace LocalShopHelper.Objects
             #region 折扣+时间+地址
             string printtitle = Appconfig.shopAddress;
             SizeF si = graphics.MeasureString(printtitle, RowFont);
-            // The address counts as 1 line, or 2 when wider than the print width, however long it
-            // is.
+            // The address counts as 1 line, or as many lines as it wraps to when wider than the
+            // print width; the footer likewise.
             if (si.Width > endwidth)
             {
-                count2+=2;
+                count2 += (int)Math.Ceiling(si.Width / endwidth);
             }
 
             else
@@ -386,11 +392,12 @@ namespace LocalShopHelper.Objects
             string footTip = Appconfig.footTip;
             if (graphics.MeasureString(footTip, RowFont).Width > endwidth)
             {
-                count2 += 2;
+                count2 += (int)Math.Ceiling(graphics.MeasureString(footTip, RowFont).Width / endwidth);
             }
 
             else
             { count2 += 1; }
+            graphics.Dispose();
             #endregion
             // The base already holds one item's two lines, so each further item adds two. With
             // height 12, 3 items and count2 = 2, this adds 48 + 24 = 72. With no items it takes
