@@ -21,13 +21,18 @@ namespace fileCopy
             {
                 foreach (Process objP in objCurrentProcesses)
                 {
-                    string name = objP.ProcessName;
-                    // Mono runs every program as mono-sgen: its command line names the program.
-                    if (name.StartsWith("mono") && File.Exists("/proc/" + objP.Id + "/cmdline"))
+                    // A process that ended or cannot be read is passed over, not the rest.
+                    try
                     {
-                        name = File.ReadAllText("/proc/" + objP.Id + "/cmdline");
+                        string name = objP.ProcessName;
+                        // Mono runs every program as mono-sgen: its command line names the program.
+                        if (name.StartsWith("mono") && File.Exists("/proc/" + objP.Id + "/cmdline"))
+                        {
+                            name = File.ReadAllText("/proc/" + objP.Id + "/cmdline");
+                        }
+                        objPsTable.Rows.Add(name, objP.Id.ToString());
                     }
-                    objPsTable.Rows.Add(name, objP.Id.ToString());
+                    catch { }
                 }
                 foreach (DataRow objR in objPsTable.Rows)
                 {
@@ -35,8 +40,14 @@ namespace fileCopy
                     // contains it is killed too.
                     if (strMatch("LocalShopHelper").IsMatch(objR["name"].ToString()))
                     {
-                        Process PocessToKill = Process.GetProcessById(Convert.ToInt32(objR["ID"].ToString()));
-                        PocessToKill.Kill();
+                        // One that has ended or cannot be stopped does not keep the others running.
+                        try
+                        {
+                            Process PocessToKill = Process.GetProcessById(Convert.ToInt32(objR["ID"].ToString()));
+                            PocessToKill.Kill();
+                            PocessToKill.WaitForExit();
+                        }
+                        catch { }
                     }
                 }
             }

@@ -88,7 +88,7 @@ namespace LocalShopHelper.Objects
             for (int j = 0; j < myDataSet.Rows.Count; j++)
             {
                 Report.DetailGrid.Recordset.Append();
-                djpin.AsFloat = (float)float.Parse(myDataSet.Rows[j]["DJ_pin"].ToString());
+                djpin.AsFloat = double.Parse(myDataSet.Rows[j]["DJ_pin"].ToString());
                 productname.AsString = myDataSet.Rows[j]["产品名称"].ToString();
                 productpin.AsString = myDataSet.Rows[j]["产品编码"].ToString();
                 saleprict.AsFloat = (float)float.Parse(myDataSet.Rows[j]["原售价"].ToString());
@@ -272,8 +272,11 @@ namespace LocalShopHelper.Objects
                 p.StartInfo.FileName = "Regsvr32.exe";
                 p.StartInfo.Arguments = @"/s C:\gregn50.dll";
                 p.Start();
+                p.WaitForExit();
                 p.StartInfo.Arguments = @"/s C:\grdes50.dll";
                 p.Start();
+                p.WaitForExit();
+                p.Dispose();
                 Print_DataGridView();
             }
             catch (Exception ex)
