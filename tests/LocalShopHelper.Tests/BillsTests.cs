@@ -141,7 +141,7 @@ namespace LocalShopHelper.Tests
             Assert.Equal("1", report.ControlByName("printcount").AsStaticBox.Text);
             Assert.Equal(1, Int("select printcount from DJ_title"));
         }
-    
+
         [Fact]
         public void PrintControlThatCannotBeDownloadedIsAskedForOnce()
         {
@@ -159,5 +159,5 @@ namespace LocalShopHelper.Tests
             Assert.True(ended);
             Assert.Single(windows);
         }
-}
+    }
 }
