@@ -384,7 +384,8 @@ namespace LocalShopHelper
         }
         private void gridViewControl1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (this.gridViewControl1.CurrentCell != null)
+            // A header double-click comes with row index -1 and edits nothing.
+            if (this.gridViewControl1.CurrentCell != null && e.RowIndex >= 0)
             {
                 if (this.view == null)
                 {
@@ -458,6 +459,7 @@ namespace LocalShopHelper
             prover.added += new prvdelegate(this.loadProver);
             prover.StartPosition = FormStartPosition.CenterScreen;
             prover.ShowDialog();
+            prover.Dispose();
         }
         /// <summary>
         /// Records a payment to or from the selected supplier. The dialog opens with the current

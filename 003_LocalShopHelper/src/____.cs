@@ -33,8 +33,9 @@ namespace LocalShopHelper
         {
             InitializeComponent();
             BillBase BB = new BillBase(dh.ToString());
-            InitBillView(BB);
+            // Set before the grid fills, so RowsAdded highlights the product.
             productid = pid;
+            InitBillView(BB);
         }
           public 单据内容(BillBase BB)
         {
@@ -73,7 +74,7 @@ namespace LocalShopHelper
                 toolStripButton2.Enabled = false;
             }
             toolStripStatusLabel3.Text = "共打印" + bb.PrintCount.ToString() + "次";
-            BillMakeTime.Text = bb.MakeTime.ToString("yyyy年MM月dd日 hh:mm:ss");
+            BillMakeTime.Text = bb.MakeTime.ToString("yyyy年MM月dd日 HH:mm:ss");
             txtSm.Text = bb.sm;
             #region 显示信息
             switch (bb.BType)
@@ -188,8 +189,8 @@ namespace LocalShopHelper
                 foreach (DataGridViewRow dr in gridViewControl1.Rows)
                 {
                     // Assumes column 1 holds the product code. Only the first matching row gets
-                    // column 0 coloured.
-                    if (dr.Cells[1].Value.ToString() == proinfo.pru_pin)
+                    // column 0 coloured. A row that is still being added may have no value yet.
+                    if (Convert.ToString(dr.Cells[1].Value) == proinfo.pru_pin)
                     {
                         dr.Cells[0].Style.ForeColor = Color.Red;
                         break;
@@ -260,7 +261,9 @@ namespace LocalShopHelper
 
         private void copycell_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(gridViewControl1.CurrentCell.Value.ToString());
+            // With no cell, or an empty one, there is nothing to copy.
+            if (gridViewControl1.CurrentCell != null && Convert.ToString(gridViewControl1.CurrentCell.Value) != "")
+                Clipboard.SetText(gridViewControl1.CurrentCell.Value.ToString());
         }
 
         private void toolStripButton3_Click(object sender, EventArgs e)

@@ -55,8 +55,8 @@ namespace LocalShopHelper
             }
         }
         /// <summary>
-        /// Set only when the list selection changes. Both the save button and the delete button act
-        /// on it.
+        /// Set only when the list selection changes, to a copy read from the database, so edits that
+        /// are not saved never reach the list. Both the save button and the delete button act on it.
         /// </summary>
         Objects.classJFchange cj;
         private void button5_Click(object sender, EventArgs e)
@@ -71,7 +71,7 @@ namespace LocalShopHelper
             else
             {
                 // Fields are written to cj as each check passes. A later early return leaves
-                // earlier fields changed in memory but unsaved.
+                // earlier fields changed in cj but unsaved; the listed scheme keeps its saved values.
                 cj.name = txtName.Text.ToString();
             }
 
@@ -82,10 +82,12 @@ namespace LocalShopHelper
                 txtMinus.Focus();
                 return;
             }
-            else
+            else if (!int.TryParse(txtMinus.Text, out cj.wiste))
             {
-                // Convert.ToInt32 throws on any text that is not an integer within Int32 range.
-                cj.wiste = Convert.ToInt32(txtMinus.Text);
+                // Pasted non-digits or a number beyond the Int32 range.
+                Util.Error_msgbox("扣除积分不正确。");
+                txtMinus.Focus();
+                return;
             }
 
             //兑换金额
@@ -119,9 +121,11 @@ namespace LocalShopHelper
             //兑换
             if (radioButton1.Checked == true)
             {
-                if(txtMoney.Text.Length > 0)
+                if(txtMoney.Text.Length > 0 && !int.TryParse(txtMoney.Text, out money))
                 {
-                    money = int.Parse(txtMoney.Text);
+                    Util.Error_msgbox("兑换金额不正确。");
+                    txtMoney.Focus();
+                    return;
                 }
                 
             }
@@ -209,7 +213,7 @@ namespace LocalShopHelper
             {
                 button3.Enabled = true;
                 groupBox1.Visible = true;
-                cj = (Objects.classJFchange)listBox1.SelectedItem;
+                cj = new Objects.classJFchange(((Objects.classJFchange)listBox1.SelectedItem).id);
 
                 if(cj.type == 0)
                 {

@@ -283,6 +283,7 @@ namespace LocalShopHelper
             home.Dock = DockStyle.Fill;
             form.Controls.Add(home);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)

@@ -25,6 +25,7 @@ namespace LocalShopHelper
             添加方案 fan = new 添加方案();
             fan.projectadded += new 添加方案.projectadd(loadFangAan);
             fan.ShowDialog();
+            fan.Dispose();
         }
 
         private void gridViewControl1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -36,6 +37,7 @@ namespace LocalShopHelper
                 添加方案 fan = new 添加方案(id);
                 fan.projectadded += new 添加方案.projectadd(loadFangAan);
                 fan.ShowDialog();
+                fan.Dispose();
             }
            
         }

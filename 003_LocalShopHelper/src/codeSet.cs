@@ -74,14 +74,15 @@ namespace LocalShopHelper
         {
             foreach (DataGridViewRow gvr in gridViewControl1.Rows)
             {
-                if (gvr.IsNewRow) continue; 
+                // A row left without a code is skipped, as the bill drops it.
+                if (gvr.IsNewRow || Convert.ToString(gvr.Cells[0].Value).Trim() == "") continue; 
                 string ssk = gvr.Cells[0].Value.ToString();
                 foreach (DataGridViewRow gg in gridViewControl1.Rows)
                 {
                     if (gg.IsNewRow) continue;
                     // Comparing the indexes keeps a row from matching itself, so any other row
                     // with the same code counts as a duplicate.
-                    if (gg.Cells[0].Value.ToString() == ssk && gvr.Index != gg.Index) {
+                    if (Convert.ToString(gg.Cells[0].Value) == ssk && gvr.Index != gg.Index) {
 
                         Tools.Util.Question_msgbox("已有重复硬件码！");
                         gridViewControl1.CurrentCell = gg.Cells[0];

@@ -60,8 +60,8 @@ namespace LocalShopHelper
             string cardno = txbCardNo.Text.Trim();
             cli.CName = txbName.Text.Trim();
             cli.Ctype = Convert.ToInt32(comboBox1.SelectedValue);
-            // int.Parse throws on empty or non-integer points text.
-            cli.JF = int.Parse(textBoxjf.Text.Trim());
+            // Empty or non-integer points text counts as 0, as an empty amount does in setUp.
+            cli.JF = Util.antoInt(textBoxjf.Text.Trim());
             cli.CPhone = txtPhone.Text.Trim();
             cli.CNo = cardno;
             cli.usePrice = cobPrice.SelectedIndex;

@@ -163,5 +163,59 @@ namespace LocalShopHelper.Tests
             Assert.True(new clientType { ID = fid }.deleteFan());
             Assert.Equal(0, Int("select count(*) from largess where fanganid = @f", fid));
         }
+
+        [Fact]
+        public void NewClientWithThePointsFieldClearedSavesNoPoints()
+        {
+            TestDb.Fresh();
+            Login();
+            newClientAdd add = new newClientAdd();
+            int added = 0;
+            add.clientadded += () => added++;
+            Get<TextBox>(add, "txbName").Text = "孙八";
+            Get<TextBox>(add, "txbCardNo").Text = "1006";
+            Get<TextBox>(add, "textBoxjf").Text = "";
+            Dialogs(() => Invoke(add, "addbt_Click"), DialogResult.No);
+
+            Assert.Equal(1, added);
+            Assert.Equal(0, Int("select clientjf from clients where clientcard = @c", "1006"));
+        }
+
+        [Fact]
+        public void EnterOnTheOnlyMatchingClientSelectsIt()
+        {
+            TestDb.Fresh();
+            DBHelper.ExecuteNonQuery("insert into clients(clientname,clienttype,clientcard) values(@n,1,@c)", "吴九", "1007");
+            Sta(() =>
+            {
+                ClientSelect cs = new ClientSelect();
+                classClient told = null;
+                cs.Cselected += c => told = c;
+                Set(cs, "textBox1", "吴九");
+                Call(cs, "textBox1_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal("1007", told.CNo);
+                Assert.Same(told, cs.TClient);
+                cs.Dispose();
+            });
+        }
+
+        [Fact]
+        public void DoubleClickOnTheSupplierHeaderOpensNoRow()
+        {
+            TestDb.Fresh();
+            Login();
+            DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'王','111','街',0)", "甲供应商");
+            Sta(() =>
+            {
+                GongYingAdmin g = new GongYingAdmin();
+                g.Show();
+                DataGridView grid = Get<DataGridView>(g, "gridViewControl1");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                // what the grid passes for a double-click on the header of column 0
+                Call(g, "gridViewControl1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                Assert.Equal("", Get<Control>(g, "txtTel").Text);
+                g.Dispose();
+            });
+        }
     }
 }

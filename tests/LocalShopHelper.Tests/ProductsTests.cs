@@ -192,5 +192,18 @@ namespace LocalShopHelper.Tests
             Invoke(t3, "button1_Click");
             Assert.Equal(2, DBHelper.DBselect("select * from P_Types where TypeName='饮料'").Rows.Count);
         }
+
+        [Fact]
+        public void SerialCodesSaveWithARowLeftEmpty()
+        {
+            codeSet cs = new codeSet();
+            cs.gridViewControl1.Rows.Add("SN001");
+            cs.gridViewControl1.Rows.Add();
+            bool saved = false;
+            cs.IcoClick += delegate { saved = true; };
+            Invoke(cs, "icoButton1_Click");
+            Assert.True(saved);
+            cs.Dispose();
+        }
     }
 }
