@@ -179,9 +179,11 @@ namespace LocalShopHelper
                     File.Copy(Application.StartupPath + "\\FileDb.db", Appconfig.datasource);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Tools.Util.Error_msgbox(ex.Message);
+                this.Close();
+                return;
             }
             NeedMax = false;
             System.Threading.Thread itd = new System.Threading.Thread(autoupdate);
@@ -337,8 +339,8 @@ namespace LocalShopHelper
         #region 对字符串进行Base64编码
         public string StringToBase64String(string value)
         {
-            byte[] bytes = System.Text.Encoding.Default.GetBytes(value);
-            return Convert.ToBase64String(bytes);//使用默认的编码方式进行编码
+            byte[] bytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(value);
+            return Convert.ToBase64String(bytes);//使用gb2312编码，与DecodingString读回时相同
         }
         #endregion
 

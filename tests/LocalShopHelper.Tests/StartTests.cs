@@ -198,5 +198,64 @@ namespace LocalShopHelper.Tests
                 Directory.SetCurrentDirectory(cwd);
             }
         }
+
+        [Fact]
+        public void RememberedChinesePasswordFillsTheNextLogin()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            TestDb.Fresh();
+            DBHelper.ExecuteNonQuery("insert into users(username,password,usertype,CanSeeInPrice) values(@u,@p,1,1)", "店员", LocalShopHelper.Tools.Util.MD5("密码"));
+            Directory.SetCurrentDirectory(TempDir());   // QMIniFile.ini
+            try
+            {
+                Sta(() =>
+                {
+                    login f = new login();
+                    Get<ComboBox>(f, "comboBox1").Text = "店员";
+                    Get<TextBox>(f, "textBox2").Text = "密码";
+                    Get<CheckBox>(f, "rememberpwd").Checked = true;
+                    Assert.Equal(0, Dialogs(() => Invoke(f, "button1_Click")));
+                    Assert.Equal("店员", ClassUser.LoginedUser.uName);
+                    Program.MainFrm.Dispose();
+                    f.Dispose();
+
+                    // the next start fills in the remembered password
+                    login next = new login();
+                    Assert.Equal("店员", Get<ComboBox>(next, "comboBox1").Text);
+                    Assert.Equal("密码", Get<TextBox>(next, "textBox2").Text);
+                    next.Dispose();
+                });
+            }
+            finally
+            {
+                Program.MainFrm = null;
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
+
+        [Fact]
+        public void FailedCopyOfTheEmptyShopIsShownAndEndsTheLogin()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            string datasource = Appconfig.datasource;
+            Directory.SetCurrentDirectory(TempDir());   // QMIniFile.ini
+            // a data folder that is not there: the copy fails
+            Appconfig.datasource = Path.Combine(TempDir(), "data", "FileDb.db");
+            try
+            {
+                Sta(() =>
+                {
+                    login f = new login();
+                    Assert.Equal(1, Dialogs(() => f.Show()));
+                    Assert.False(f.Visible);
+                    f.Dispose();
+                });
+            }
+            finally
+            {
+                Appconfig.datasource = datasource;
+                Directory.SetCurrentDirectory(cwd);
+            }
+        }
     }
 }
