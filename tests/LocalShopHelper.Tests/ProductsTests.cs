@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LocalShopHelper;
 using LocalShopHelper.Config;
@@ -191,6 +193,28 @@ namespace LocalShopHelper.Tests
             Get<TextBox>(t3, "textbox1").Text = "饮料";
             Invoke(t3, "button1_Click");
             Assert.Equal(2, DBHelper.DBselect("select * from P_Types where TypeName='饮料'").Rows.Count);
+        }
+
+        [Fact]
+        public void SearchesLeaveOneQuantityClickHandler()
+        {
+            NewProduct("笔", 100);
+            Sta(() =>
+            {
+                using (Form f = new Form())
+                {
+                    productHome home = new productHome { Dock = DockStyle.Fill, IsOnlyHave = false };
+                    f.Controls.Add(home);
+                    f.Show();
+                    home.prosearch(1);
+                    home.prosearch(1);
+                    // the handlers a click on the quantity cell runs: each opens the stock popup
+                    DataGridView grid = Get<DataGridView>(home, "dataGridView1");
+                    EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                    object key = typeof(DataGridView).GetField("CellContentClickEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    Assert.Single(events[key].GetInvocationList());
+                }
+            });
         }
     }
 }
