@@ -172,12 +172,11 @@ namespace LocalShopHelper
         }
         private void writereg(String username, String pwd, String str)
         {
-            Microsoft.Win32.RegistryKey regkey = null;
-            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true) == null)
+            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true);
+            if (regkey == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");//新建一个SOFTWARE下的子项
+                regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");//新建一个SOFTWARE下的子项
             }
-            regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true);
             regkey.SetValue("QMN", str);
             regkey.SetValue("QMU", Utools.Encode(username));
             regkey.SetValue("QMP", Utools.Encode(pwd));

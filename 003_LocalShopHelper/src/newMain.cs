@@ -630,13 +630,14 @@ FROM         DJ_title LEFT OUTER JOIN
         public void meminfo()
         {
             // A new memberinfo is built on every visit so it reflects the current login. The else
-            // branch does the same thing as the null branch.
+            // branch first disposes the one of the last visit, which also takes it off the page.
             if (memfrm == null)
             {
                 memfrm = new memberinfo();
             }
             else
             {
+                memfrm.Dispose();
                 memfrm = null;
                 memfrm = new memberinfo();
             }
@@ -649,12 +650,10 @@ FROM         DJ_title LEFT OUTER JOIN
         public void writereg(string username, string pwd, string str)
         {
 
-            Microsoft.Win32.RegistryKey key = null;
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true);
 
-            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true) == null)
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");
-
-            key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Zenravik", true);
+            if (key == null)
+                key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zenravik");
 
             key.SetValue("QMN", str);
 

@@ -134,11 +134,12 @@ namespace LocalShopHelper
             if (File.Exists("set.xml"))
             {
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load("set.xml");
-                // A missing key makes the cast element null and a non-numeric value makes
-                // int.Parse throw; either way the caller gets null, not a partial dictionary.
+                // An empty or malformed file makes Load throw, a missing key makes the cast element
+                // null and a non-numeric value makes int.Parse throw; either way the caller gets
+                // null, not a partial dictionary.
                 try
                 {
+                    xmlDoc.Load("set.xml");
                     //退出提醒
                     XmlNode nodeA = xmlDoc.SelectSingleNode("//add[@key='close']");
                     XmlElement ceA = (XmlElement)nodeA;
