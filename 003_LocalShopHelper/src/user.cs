@@ -69,9 +69,9 @@ namespace LocalShopHelper
     {
         public void writexml(string cval, string rval)
         {
-            // The file is created only when absent, so the given values become its first contents;
-            // otherwise only the two existing entries are updated.
-            if (!System.IO.File.Exists("set.xml"))
+            // The file is created when absent or not readable by loadxml, so the given values become
+            // its first contents; otherwise only the two existing entries are updated.
+            if (!System.IO.File.Exists("set.xml") || loadxml() == null)
             {
                 //创建XmlDocument的对象
                 XmlDocument xmlDoc = new XmlDocument();
@@ -104,8 +104,7 @@ namespace LocalShopHelper
             }
             else
             {
-                // This branch expects both add elements to exist; if either key is missing the
-                // cast gives null and SetAttribute throws.
+                // loadxml has read both add elements, so neither cast below gives null.
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load("set.xml");
 
