@@ -91,11 +91,11 @@ namespace LocalShopHelper.Objects
                 djpin.AsFloat = double.Parse(myDataSet.Rows[j]["DJ_pin"].ToString());
                 productname.AsString = myDataSet.Rows[j]["产品名称"].ToString();
                 productpin.AsString = myDataSet.Rows[j]["产品编码"].ToString();
-                saleprict.AsFloat = (float)float.Parse(myDataSet.Rows[j]["原售价"].ToString());
+                saleprict.AsFloat = double.Parse(myDataSet.Rows[j]["原售价"].ToString());
                 dw.AsString = myDataSet.Rows[j]["pru_DW"].ToString();
-                price.AsFloat = (float)float.Parse(myDataSet.Rows[j]["单价"].ToString());
-                number.AsFloat = (float)float.Parse(myDataSet.Rows[j]["数量"].ToString());
-                sum.AsFloat = (float)float.Parse(myDataSet.Rows[j]["合计"].ToString());
+                price.AsFloat = double.Parse(myDataSet.Rows[j]["单价"].ToString());
+                number.AsFloat = double.Parse(myDataSet.Rows[j]["数量"].ToString());
+                sum.AsFloat = double.Parse(myDataSet.Rows[j]["合计"].ToString());
                 Report.DetailGrid.Recordset.Post();
             }
             //加载票头信息

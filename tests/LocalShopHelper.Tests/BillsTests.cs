@@ -130,12 +130,14 @@ namespace LocalShopHelper.Tests
         public void LargeBillOfAPurchaseNamesTheSupplier()
         {
             ProductInfo pf = Shop();
-            BillBase buy = Save(BillType.Stock, 1, 1, 3000, 0, new BillRow(pf, 300, 0, 1000, BillType.Stock, null));
+            // 1001 at 123.45: a total whose cents a float would lose
+            BillBase buy = Save(BillType.Stock, 1, 1, 12357345, 0, new BillRow(pf, 12345, 0, 100100, BillType.Stock, null));
 
             PrintLargeBill print = new PrintLargeBill("采购进货单.qmr", buy);
             print.Print_DataGridView();
 
             grproLib.GridppReport report = Get<grproLib.GridppReport>(print, "Report");
+            Assert.Equal(123573.45, Get<System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>>>(report.DetailGrid.Recordset, "Records")[0]["合计"]);
             Assert.Equal("文具批发", report.ControlByName("clinetname").AsStaticBox.Text);
             Assert.Equal("店面", report.ControlByName("cangku").AsStaticBox.Text);
             Assert.Equal("1", report.ControlByName("printcount").AsStaticBox.Text);
