@@ -163,26 +163,16 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
-        public void BillOpenedForAProductShowsItInRed()
-        {
-            ProductInfo pf = Shop();
-            BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
-            单据内容 view = new 单据内容(sale.BillPin.ToString(), pf.id);
-            DataGridView grid = Get<GridViewControl>(view, "gridViewControl1");
-            Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells[0].Style.ForeColor);
-            view.Dispose();
-        }
-
-        [Fact]
-        public void CopyInTheBillsWindowWithNoCellOrAnEmptyOneCopiesNothing()
+        public void BillOpenedForAProductShowsItInRedAndCopiesNothingFromAnEmptyCell()
         {
             ProductInfo pf = Shop();
             BillBase sale = Save(BillType.Sale, 1, 1, 1000, 1000, new BillRow(pf, 500, 0, 200, BillType.Sale, null));
             Sta(() =>
             {
-                单据内容 view = new 单据内容(sale);
+                单据内容 view = new 单据内容(sale.BillPin.ToString(), pf.id);
                 view.Show();
                 DataGridView grid = Get<GridViewControl>(view, "gridViewControl1");
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells[0].Style.ForeColor);
                 grid.CurrentCell = null;
                 Invoke(view, "copycell_Click");
                 // the total row leaves its first cell empty

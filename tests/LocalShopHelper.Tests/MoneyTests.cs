@@ -92,6 +92,9 @@ namespace LocalShopHelper.Tests
                 g.Show();
                 DataGridView grid = Get<DataGridView>(g, "gridViewControl1");
                 grid.CurrentCell = grid.Rows[0].Cells[0];
+                // a double-click on the header of column 0 edits no row
+                Call(g, "gridViewControl1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                Assert.Equal("", Get<Control>(g, "txtTel").Text);
                 Invoke(g, "toolStripButton1_Click");   // 修改: the fields in a popup
                 Assert.True(Get<Control>(g, "GPproverProperty").Visible);
                 Assert.Equal("111", Get<Control>(g, "txtTel").Text);
@@ -100,25 +103,6 @@ namespace LocalShopHelper.Tests
                 g.Dispose();
             });
             Assert.Equal("222", One("select tel from gying").ToString());
-        }
-
-        [Fact]
-        public void DoubleClickOnTheSupplierHeaderOpensNoRow()
-        {
-            TestDb.Fresh();
-            ClassUser.LoginedUser = new ClassUser(1);
-            DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'王','111','街',0)", "甲供应商");
-            Sta(() =>
-            {
-                GongYingAdmin g = new GongYingAdmin();
-                g.Show();
-                DataGridView grid = Get<DataGridView>(g, "gridViewControl1");
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                // what the grid passes for a double-click on the header of column 0
-                Call(g, "gridViewControl1_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
-                Assert.Equal("", Get<Control>(g, "txtTel").Text);
-                g.Dispose();
-            });
         }
 
         [Fact]

@@ -99,6 +99,13 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(7000, Int("select Gmoney from gying where ID=@g", gy));
                 Assert.Equal(1000, Int("select money from clashTable where make=@m", back.ToString()));
                 Assert.Equal(-29000, Int("select m from M"));
+
+                // A first purchase of D, 500 at 500.00: its first stock row keeps the whole value.
+                g.radioButton1.Checked = true;
+                ProductInfo d = Product("手机D", "6904", 50000, false);
+                Row(g, d, "500", "500");
+                Assert.NotEqual(0L, g.Save());
+                Assert.Equal(50000L * 50000, Long("select alljz from product_KC where product_id=@p and fd_id=@w", d.id, ware));
             }
         }
 
@@ -173,28 +180,6 @@ namespace LocalShopHelper.Tests
                 Assert.Equal(200L * 1250, Long("select alljz from product_KC where product_id=@p and fd_id=@w", a.id, ware2));
                 // Neither bill touches the cash book.
                 Assert.Equal(-30000, Int("select m from M"));
-            }
-        }
-
-        [Fact]
-        public void FirstPurchaseOfALargeValueStoresTheWholeStockValue()
-        {
-            using (Form f = new Form())
-            {
-                TestDb.Fresh();
-                ClassUser.LoginedUser = new ClassUser("admin");
-                DBHelper.ExecuteNonQuery("insert into gying(compeny,man,tel,adress,Gmoney) values(@c,'','','',0)", "甲供应商");
-                int ware = Int("select min(ID) from Changku where status=1");
-                ProductInfo d = Product("手机D", "6904", 50000, false);
-                StockPage page = new StockPage { Dock = DockStyle.Fill };
-                f.Controls.Add(page);
-                f.Show();
-                GoodsInandReback g = page.goodsInandReback1;
-                Pick(g.comboBox1, "甲供应商");
-                // 500 at 500.00: the first stock row of D in the warehouse
-                Row(g, d, "500", "500");
-                Assert.NotEqual(0L, g.Save());
-                Assert.Equal(50000L * 50000, Long("select alljz from product_KC where product_id=@p and fd_id=@w", d.id, ware));
             }
         }
 
