@@ -390,9 +390,10 @@ namespace LocalShopHelper.Objects
             { count2 += 1; }
 
             string footTip = Appconfig.footTip;
-            if (graphics.MeasureString(footTip, RowFont).Width > endwidth)
+            SizeF sf = graphics.MeasureString(footTip, RowFont);
+            if (sf.Width > endwidth)
             {
-                count2 += (int)Math.Ceiling(graphics.MeasureString(footTip, RowFont).Width / endwidth);
+                count2 += (int)Math.Ceiling(sf.Width / endwidth);
             }
 
             else
