@@ -43,9 +43,9 @@ namespace fileCopy
                         // One that has ended or cannot be stopped does not keep the others running.
                         try
                         {
-                            Process PocessToKill = Process.GetProcessById(Convert.ToInt32(objR["ID"].ToString()));
-                            PocessToKill.Kill();
-                            PocessToKill.WaitForExit();
+                            Process processToKill = Process.GetProcessById(Convert.ToInt32(objR["ID"].ToString()));
+                            processToKill.Kill();
+                            processToKill.WaitForExit();
                         }
                         catch { }
                     }
@@ -75,8 +75,7 @@ namespace fileCopy
 
         public static Regex strMatch(string str)
         {
-            Regex regex = new Regex(str);
-            return regex;
+            return new Regex(str);
         }
     }
 }
