@@ -45,17 +45,17 @@ namespace LocalShopHelper.Reports
                 dtnew.Rows.Add(st[0], row1[1], row1[2], row1[3], Convert.ToDouble(row1[4]).ToString("0.00"), Convert.ToDouble(row1[5]).ToString("0.00"), Convert.ToDouble(row1[6]).ToString("0.00"), Convert.ToDouble(row1[7]).ToString("0.00"), Convert.ToDouble(row1[8]).ToString("0.00"));
             }
             DataTable topSum = saleSum(BeginTime, EndTime);
-            double III = 0, III1 = 0;
+            double allSale = 0, allProfit = 0;
             foreach (DataRow row in topSum.Rows)
             {
-                III += Convert.ToDouble(row[0]);
-                III1 += Convert.ToDouble(row[1]);
+                allSale += Convert.ToDouble(row[0]);
+                allProfit += Convert.ToDouble(row[1]);
             }
             // Must be set before SetParameters, which checks parameter names against the loaded
             // report.
             this.reportViewer1.LocalReport.ReportEmbeddedResource = "LocalShopHelper.Reports.saleFanxi.rdlc";
-            this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter("AllSale", III.ToString()));
-            this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter("allIncom", III1.ToString()));
+            this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter("AllSale", allSale.ToString()));
+            this.reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter("allIncom", allProfit.ToString()));
             reportViewer1.LocalReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter("ReportTime", dateTimeSelect1.Value.ToString("yyyy年MM月dd日") + "至" + dateTimeSelect2.Value.ToString("yyyy年MM月dd日")));
             // "DataSet1" has to match the dataset name inside the rdlc.
             this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", dtnew));
