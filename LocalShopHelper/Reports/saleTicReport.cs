@@ -112,32 +112,32 @@ namespace LocalShopHelper.Reports
                 double.TryParse(textbox1.Text,out num);
                 if (radioButton2.Checked == true)
                 {
-                    double tem1;
-                    double tem2;
+                    double sales;
+                    double cost;
                     foreach (DataRow dr in dtyj.Rows)
                     {
                         // dr[1] and dr[3] are sales and cost, so they depend on the column order
                         // of the SELECT above.
-                        tem1 = Convert.ToDouble(dr[1]);
-                        tem2 = Convert.ToDouble(dr[3]);
+                        sales = Convert.ToDouble(dr[1]);
+                        cost = Convert.ToDouble(dr[3]);
                         // Profit is sales minus cost, and commission is profit times the
                         // percentage. For example, sales 200.00, cost 150.00 and 5 give a profit
                         // of 50.00 and a commission of 2.50. Both values are rounded to two
                         // decimals before the decimal columns store them.
-                        dtnew.Rows.Add(dr[0], dr[1], (tem1 - tem2).ToString("0.00"), (((tem1- tem2) * num)/ 100.0).ToString("0.00"));
+                        dtnew.Rows.Add(dr[0], dr[1], (sales - cost).ToString("0.00"), (((sales- cost) * num)/ 100.0).ToString("0.00"));
                     }
                 }
                 else
                 {
-                    double tem1;
-                    double tem2;
+                    double sales;
+                    double cost;
                     foreach (DataRow dr in dtyj.Rows)
                     {
-                        tem1 = Convert.ToDouble(dr[1]);
-                        tem2 = Convert.ToDouble(dr[3]);
+                        sales = Convert.ToDouble(dr[1]);
+                        cost = Convert.ToDouble(dr[3]);
                         // This branch handles radioButton3, where commission is a percentage of
                         // sales. For example, 200.00 at 5 gives 10.00.
-                        dtnew.Rows.Add(dr[0], dr[1], (tem1 - tem2).ToString("0.00"), (((tem1 ) * num) / 100.0).ToString("0.00"));
+                        dtnew.Rows.Add(dr[0], dr[1], (sales - cost).ToString("0.00"), (((sales ) * num) / 100.0).ToString("0.00"));
                     }
                 }
                 this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet2", dtnew));
