@@ -84,9 +84,8 @@ namespace LocalShopHelper.Reports
             // end second (times are stored with fractions of a second) are summed; products
             // without such lines are absent from the report.
             InSql += " WHERE (DJ_Con.status = 0) and DJ_title.djtype in (3,4) and DJ_title.Jiaoyi_time>=@BeginTime and DJ_title.Jiaoyi_time<datetime(@EndTime,'+1 second') and from_id<>0 GROUP BY  product.pru_type,product.pru_pin,product.pru_name, pin_size";
-            string InstorageParam = InSql;
             object[] Psrm = new object[] { Ftime, Etime };
-            StorageIn = DBHelper.DBselect(InstorageParam, Psrm);
+            StorageIn = DBHelper.DBselect(InSql, Psrm);
             return StorageIn;  //返回值
         }
         private void reportViewer1_RenderingComplete(object sender, Microsoft.Reporting.WinForms.RenderingCompleteEventArgs e)

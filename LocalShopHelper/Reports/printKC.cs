@@ -26,8 +26,7 @@ namespace LocalShopHelper.Reports
         }
         private void printKC_Load(object sender, EventArgs e)
         {
-            string sql = inStr;
-            DataTable sourceTable = DBHelper.DBselect(sql);
+            DataTable sourceTable = DBHelper.DBselect(inStr);
             DataTable dt = new DataTable();
             dt.TableName = "kcprint";   //必须初始化该表名
             dt.Columns.Add("Master_name", typeof(string));
