@@ -62,8 +62,7 @@ namespace money
         public CashType(int id)
         {
             // Throws if no row has this id, because Rows[0] is read without a check.
-            DataTable table = DBHelper.DBselect(@"select * from classTypeTable where id=@i", new object[1] { id });
-            initclass(table.Rows[0]);
+            initclass(DBHelper.DBselect(@"select * from classTypeTable where id=@i", new object[1] { id }).Rows[0]);
         }
         public CashType(DataRow dr)
         {
@@ -100,16 +99,14 @@ namespace money
             // insert, so calling save again on the same object runs the insert path a second time.
             if (ID == 0)//新记录
             {
-                DataTable table = DBHelper.DBselect(@"select * from [classTypeTable] where [cfname]=@v", new object[1] { _name });
-                if (table.Rows.Count > 0)
+                if (DBHelper.DBselect(@"select * from [classTypeTable] where [cfname]=@v", new object[1] { _name }).Rows.Count > 0)
                 {
                     Util.Error_msgbox("添加失败,科目已存在！");
                     return false;
                 }
                 // New categories are always stored with IsSystem 0, so only built-in rows in the
                 // table can be protected.
-                int count = DBHelper.ExecuteNonQuery(@"insert into [classTypeTable]([cfname],[type],[make],[IsSystem]) values(@n,@t,@sm,0)", new object[3] { _name, (_inout ? 0 : 1), SM });
-                return count > 0;
+                return DBHelper.ExecuteNonQuery(@"insert into [classTypeTable]([cfname],[type],[make],[IsSystem]) values(@n,@t,@sm,0)", new object[3] { _name, (_inout ? 0 : 1), SM }) > 0;
 
             }
             else
@@ -122,8 +119,7 @@ namespace money
                 // The cells are refreshed before the update is written, so the grid shows the
                 // edited values even when the update changes no row.
                 Cellsetvalue();
-                int count = DBHelper.ExecuteNonQuery(@"update [classTypeTable] set [cfname]=@cn,[type]=@tp,[make]=@sm where ID=@i", new object[4] { _name, (_inout ? 0 : 1), SM, ID });
-                return count > 0;
+                return DBHelper.ExecuteNonQuery(@"update [classTypeTable] set [cfname]=@cn,[type]=@tp,[make]=@sm where ID=@i", new object[4] { _name, (_inout ? 0 : 1), SM, ID }) > 0;
             }
 
         }
