@@ -40,7 +40,7 @@ namespace LocalShopHelper
             if (e.ColumnIndex == count.Index)
             {
                 // Clicking the quantity cell shows that product's stock per warehouse.
-                设置提成ToolStripMenuItem_Click_1(sender,EventArgs.Empty);
+                showWareStock(sender,EventArgs.Empty);
             }
         }
 
@@ -274,7 +274,6 @@ namespace LocalShopHelper
             this.loadUserColnms();
             dt.Rows.Clear();
             string strsql = "SELECT [product].[ID],[product].[pru_name],[product].[pru_txm],[product].[pru_pin],[product].[pru_DW],[product].[pru_saleprice],[product].[pru_type],[product].[pru_bz],[product].[pru_statu],[product].[pru_PFjia],[product].[pru_inprice],[product].[pin_size],[product].[input_name],[product].[add_time],[product].[auto_cf],[product].[pru_pym],[product].[ticType],[product].[ticvalue],[product].[needcode]";
-            DataTable dt1 = DBHelper.DBselect("select * from autotype"); //产品自定义的列生成SQL语句
 
             // AllBasename is pasted straight after a column name here and in the GROUP BY, so when
             // it is not empty it must start with a comma and name the same columns in both places.
@@ -312,20 +311,20 @@ namespace LocalShopHelper
                 foreach (DataRow dr in dt.Rows)
                 {
                     ProductInfo pf = new ProductInfo(dr);
-                    ProductRow douw = new ProductRow(pf, Convert.ToInt32(dr["pcount"]));//pcount 库存
-                    dataGridView1.Rows.Add(douw);
+                    ProductRow row = new ProductRow(pf, Convert.ToInt32(dr["pcount"]));//pcount 库存
+                    dataGridView1.Rows.Add(row);
                     if (c != null)
                     {
                         // The delegate decides each row's starting tick; later ticks are passed on
                         // through Check.
-                        douw.select.Value = c(pf);
-                        douw.Check += new SetCheck(bf_Check);
+                        row.select.Value = c(pf);
+                        row.Check += new SetCheck(row_Check);
                     }
                 }
             }
         }
 
-        void bf_Check(ProductInfo Pf, bool v)
+        void row_Check(ProductInfo Pf, bool v)
         {
             if (Check != null)
             {
@@ -383,7 +382,7 @@ namespace LocalShopHelper
             }
             ptypeadd pt = new ptypeadd(pid);
             //产品类别
-            pt.EpyteAdded += new delegePtype(proTypeadd);
+            pt.PtypeAdded += new delegePtype(proTypeadd);
             pt.StartPosition = FormStartPosition.CenterScreen;
             pt.ShowDialog();
         }
@@ -538,7 +537,7 @@ namespace LocalShopHelper
         {
         }
 
-        private void 设置提成ToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void showWareStock(object sender, EventArgs e)
         {
             if (dataGridView1.CurrentRow != null)
             {
