@@ -13,7 +13,7 @@ namespace LocalShopHelper
         /// <summary>
         /// 类别添加成功后回调，参数为新类别名
         /// </summary>
-        public event delegePtype EpyteAdded;
+        public event delegePtype PtypeAdded;
         /// <summary>
         /// 上级类别编号，0为顶级
         /// </summary>
@@ -40,9 +40,9 @@ namespace LocalShopHelper
                 return;
             }
             DBHelper.ExecuteNonQuery("insert into P_Types(TypeName,upid) values(@tname,@upid)", name, upid);
-            if (EpyteAdded != null)
+            if (PtypeAdded != null)
             {
-                EpyteAdded(name);
+                PtypeAdded(name);
             }
             this.Close();
         }

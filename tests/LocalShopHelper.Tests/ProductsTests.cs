@@ -175,7 +175,7 @@ namespace LocalShopHelper.Tests
         {
             string added = null;
             ptypeadd t = new ptypeadd(0);
-            t.EpyteAdded += delegate (string s) { added = s; };
+            t.PtypeAdded += delegate (string s) { added = s; };
             Get<TextBox>(t, "textbox1").Text = "饮料";
             Invoke(t, "button1_Click");
             Assert.Equal("饮料", added);
@@ -183,7 +183,7 @@ namespace LocalShopHelper.Tests
 
             added = null;
             ptypeadd t2 = new ptypeadd(0);
-            t2.EpyteAdded += delegate (string s) { added = s; };
+            t2.PtypeAdded += delegate (string s) { added = s; };
             Get<TextBox>(t2, "textbox1").Text = "饮料";
             Dialogs(() => Invoke(t2, "button1_Click"));
             Assert.Null(added);
