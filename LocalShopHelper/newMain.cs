@@ -112,8 +112,8 @@ namespace LocalShopHelper
 
         private void nbtADDfan_Click(object sender, EventArgs e)
         {
-            添加方案 f11 = new 添加方案();
-            f11.Show();
+            添加方案 fan = new 添加方案();
+            fan.Show();
         }
         #endregion
 
@@ -314,7 +314,7 @@ namespace LocalShopHelper
                 // Runs on a separate thread so the exit path does not wait on the network upload.
                 // Any failure is swallowed, so bills keep upload = 0 and are offered again on the
                 // next exit.
-                Thread tt = new Thread(new ThreadStart(delegate
+                Thread uploadThread = new Thread(new ThreadStart(delegate
                 {
                     try
                     {
@@ -337,7 +337,7 @@ FROM         DJ_title LEFT OUTER JOIN
                     }
 
                 }));
-                tt.Start();
+                uploadThread.Start();
                 // The 100 ms sleep gives the upload thread a head start before the backup and
                 // Application.Exit run; nothing waits for it to finish.
                 Thread.Sleep(100);
@@ -426,8 +426,7 @@ FROM         DJ_title LEFT OUTER JOIN
         private int week()
         {
             DateTime now = DateTime.Today;
-            string Weekend = null;
-            Weekend = now.DayOfWeek.ToString();
+            string Weekend = now.DayOfWeek.ToString();
             int week = 0;
             switch (Weekend)
             {
@@ -557,7 +556,7 @@ FROM         DJ_title LEFT OUTER JOIN
             {
                 string sm = ini.GetString("Print", "small", "");
                 string left = ini.GetString("Print", "left", "");
-                string toppp = ini.GetString("Print", "top", "");
+                string top = ini.GetString("Print", "top", "");
                 string wid = ini.GetString("Print", "width", "");
                 string hadd = ini.GetString("Print", "heightadd", "");
                 if (sm.Length > 0)
@@ -578,9 +577,9 @@ FROM         DJ_title LEFT OUTER JOIN
                 {
                     Appconfig.left = float.Parse(left.Trim());
                 }
-                if (toppp.Length > 0)
+                if (top.Length > 0)
                 {
-                    Appconfig.top = float.Parse(toppp.Trim());
+                    Appconfig.top = float.Parse(top.Trim());
                 }
                 if (wid.Length > 0)
                 {
@@ -612,14 +611,9 @@ FROM         DJ_title LEFT OUTER JOIN
             }
             else
             {
-                bool bActive = false;
-
-                if (!bActive)
-                {
-                    memFrom f = new memFrom();
-                    f.minfo += new Dim(this.meminfo);
-                    f.ShowDialog();
-                }
+                memFrom f = new memFrom();
+                f.minfo += new Dim(this.meminfo);
+                f.ShowDialog();
             }
         }
 
@@ -638,7 +632,6 @@ FROM         DJ_title LEFT OUTER JOIN
             else
             {
                 memfrm.Dispose();
-                memfrm = null;
                 memfrm = new memberinfo();
             }
             AddControl(memfrm);
