@@ -76,26 +76,26 @@ namespace LocalShopHelper
             {
                 // A row left without a code is skipped, as the bill drops it.
                 if (gvr.IsNewRow || Convert.ToString(gvr.Cells[0].Value).Trim() == "") continue; 
-                string ssk = gvr.Cells[0].Value.ToString();
-                foreach (DataGridViewRow gg in gridViewControl1.Rows)
+                string code = gvr.Cells[0].Value.ToString();
+                foreach (DataGridViewRow other in gridViewControl1.Rows)
                 {
-                    if (gg.IsNewRow) continue;
+                    if (other.IsNewRow) continue;
                     // Comparing the indexes keeps a row from matching itself, so any other row
                     // with the same code counts as a duplicate.
-                    if (Convert.ToString(gg.Cells[0].Value) == ssk && gvr.Index != gg.Index) {
+                    if (Convert.ToString(other.Cells[0].Value) == code && gvr.Index != other.Index) {
 
                         Tools.Util.Question_msgbox("已有重复硬件码！");
-                        gridViewControl1.CurrentCell = gg.Cells[0];
+                        gridViewControl1.CurrentCell = other.Cells[0];
                         return;
                     } 
                 }
 
                 // Only the first offending row is reported, and later rows are never checked
                 // against the database.
-                System.Data.DataTable dt = DBTools.DBHelper.DBselect("select [Pcode] from [productCode] where [Pcode]=@pc",new object[]{ssk});
+                System.Data.DataTable dt = DBTools.DBHelper.DBselect("select [Pcode] from [productCode] where [Pcode]=@pc",new object[]{code});
                 if (dt.Rows.Count > 0)
                 {
-                    Tools.Util.Question_msgbox("系统中已存在相同的硬件码:" + ssk);
+                    Tools.Util.Question_msgbox("系统中已存在相同的硬件码:" + code);
                     gridViewControl1.CurrentCell = gvr.Cells[0];
                     return;
                 }
