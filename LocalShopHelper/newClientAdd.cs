@@ -158,7 +158,7 @@ namespace LocalShopHelper
             {
                 DataTable lardt = DBHelper.DBselect("select * from largess where fanganid = @fid and startime< @now and " +
                                                         "endtime>@now and status = 1  order by pay desc", cli.Ctype, DateTime.Now, DateTime.Now);
-                double laraa = 0;
+                double give = 0;
                 int lid = 0;                //充值赠送相关
                 if (lardt.Rows.Count > 0)
                 {
@@ -169,7 +169,7 @@ namespace LocalShopHelper
                     {
                         if (value == Convert.ToDouble(dr["pay"]) || value > Convert.ToDouble(dr["pay"]))
                         {
-                            laraa = Convert.ToDouble(dr["give"]);
+                            give = Convert.ToDouble(dr["give"]);
                             lid = Convert.ToInt32(dr["id"]);
                             break;
                         }
@@ -192,13 +192,13 @@ namespace LocalShopHelper
 
                 // The bonus row is written before the deposit row, and both carry the same largess
                 // id and ledger id.
-                if (laraa != 0)
+                if (give != 0)
                 {
 
-                    messges = "充值" + value.ToString() + "赠送" + laraa.ToString();
-                    int inma = Convert.ToInt32(laraa * 100);
+                    messges = "充值" + value.ToString() + "赠送" + give.ToString();
+                    int inma = Convert.ToInt32(give * 100);
                     cli.ID = id;
-                    cli.arrear = Util.anyToint100(laraa);
+                    cli.arrear = Util.anyToint100(give);
                     int endm = Convert.ToInt32(DBHelper.DBselect("select arrear from clients where id = @id", id).Rows[0][0]);
                     DBHelper.ExecuteNonQuery("insert into incomlist(inMoney,endmoney,inTime,clientid,payfor,largessID,jzid" +
                                                 ") values(@money,@endmoney,@time,@cid,@pay,@Lid,@jid)", inma, endm, DateTime.Now, id, "开卡充值赠送", lid,jzid);
@@ -206,7 +206,7 @@ namespace LocalShopHelper
 
 
                     //充值赠送
-                    value += laraa;
+                    value += give;
 
                     cli.arrear = Util.anyToint100(value);
                     endmtwo = Convert.ToInt32(DBHelper.DBselect("select arrear from clients where id = @id", id).Rows[0][0]);
