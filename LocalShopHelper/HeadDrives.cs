@@ -8,7 +8,6 @@ using System.Drawing;
 
 
 using System.Windows.Forms;
-using System.Windows.Forms;
 using LocalShopHelper.DBTools;
 using LocalShopHelper.Tools;
 namespace LocalShopHelper 

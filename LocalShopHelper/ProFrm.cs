@@ -11,12 +11,12 @@ namespace LocalShopHelper
 {
     public class ProFrm : LocalShopHelper.Tools.TabControl
     {
-        private IContainer components = (IContainer) null;
+        private IContainer components = null;
         private TabPage tabPage1;
         public productHome productHome1;
         public GoodsInandReback goodsInandReback1;
         public GoodsInandReback goodsInandReback2;
-        private 拆件单 goodsInandReback3;
+        private 拆件单 拆件单1;
         private TabPage tabPage3;
         private TabPage tabPage4;
         private TabPage tabPage6;
@@ -48,7 +48,7 @@ namespace LocalShopHelper
             this.tabPage3.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.SuspendLayout();
-            this.tabPage1.Controls.Add((Control) this.productHome1);
+            this.tabPage1.Controls.Add(this.productHome1);
             this.tabPage1.Location = new Point(4, 34);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new Padding(3);
@@ -82,14 +82,14 @@ namespace LocalShopHelper
             this.productHome1.Name = "productHome1";
             this.productHome1.Size = new Size(186, 56);
             this.productHome1.TabIndex = 0;
-            this.Controls.Add((Control) this.tabPage1);
-            this.Controls.Add((Control) this.tabPage7);
+            this.Controls.Add(this.tabPage1);
+            this.Controls.Add(this.tabPage7);
             if (DBHelper.DBselect("select id from Changku where status=1").Rows.Count > 1)
-                this.Controls.Add((Control) this.tabPage3);
+                this.Controls.Add(this.tabPage3);
             if (ClassUser.LoginedUser.IsBoss)
-                this.Controls.Add((Control) this.tabPage4);
+                this.Controls.Add(this.tabPage4);
             if (ClassUser.LoginedUser.IsBoss)
-                this.Controls.Add((Control) this.tabPage6);
+                this.Controls.Add(this.tabPage6);
             this.ItemSize = new Size(90, 30);
             this.Name = "tabControl1";
             this.SelectedIndex = 0;
@@ -111,7 +111,7 @@ namespace LocalShopHelper
         /// </summary>
         public ProFrm(IContainer container)
         {
-            container.Add((IComponent) this);
+            container.Add(this);
             this.InitializeComponent();
         }
 
@@ -137,7 +137,7 @@ namespace LocalShopHelper
                         this.goodsInandReback1.Size = new Size(192, 62);
                         this.goodsInandReback1.TabIndex = 0;
                         this.goodsInandReback1.ThisBillType = BillType.仓库调货出货单;
-                        this.tabPage3.Controls.Add((Control) this.goodsInandReback1);
+                        this.tabPage3.Controls.Add(this.goodsInandReback1);
                     }
                     // The main form is told the active bill type on every visit, not only on
                     // creation.
@@ -153,7 +153,7 @@ namespace LocalShopHelper
                         this.goodsInandReback2.Size = new Size(192, 62);
                         this.goodsInandReback2.TabIndex = 0;
                         this.goodsInandReback2.ThisBillType = BillType.库存校准表;
-                        this.tabPage4.Controls.Add((Control) this.goodsInandReback2);
+                        this.tabPage4.Controls.Add(this.goodsInandReback2);
                     }
                     Program.MainFrm.BillTypeSelectIndex = BillType.库存校准表;
                     break;
@@ -162,19 +162,19 @@ namespace LocalShopHelper
                     {
                         this.headDrives1 = new HeadDrives();
                         this.headDrives1.Dock = DockStyle.Fill;
-                        this.tabPage7.Controls.Add((Control) this.headDrives1);
+                        this.tabPage7.Controls.Add(this.headDrives1);
                     }
                     break;
                 case "产品拆分":
-                    if (this.goodsInandReback3 == null)
+                    if (this.拆件单1 == null)
                     {
-                        this.goodsInandReback3 = new 拆件单();
-                        this.goodsInandReback3.Dock = DockStyle.Fill;
-                        this.goodsInandReback3.Location = new Point(0, 0);
-                        this.goodsInandReback3.Name = "goodsInandReback2";
-                        this.goodsInandReback3.Size = new Size(192, 62);
-                        this.goodsInandReback3.TabIndex = 0;
-                        this.tabPage6.Controls.Add((Control) this.goodsInandReback3);
+                        this.拆件单1 = new 拆件单();
+                        this.拆件单1.Dock = DockStyle.Fill;
+                        this.拆件单1.Location = new Point(0, 0);
+                        this.拆件单1.Name = "goodsInandReback2";
+                        this.拆件单1.Size = new Size(192, 62);
+                        this.拆件单1.TabIndex = 0;
+                        this.tabPage6.Controls.Add(this.拆件单1);
                     }
                     Program.MainFrm.BillTypeSelectIndex = BillType.拆件单;
                     break;
