@@ -478,23 +478,23 @@ namespace LocalShopHelper
                 {
                     // The converted amount is subtracted from the row's balance. Cancelling the
                     // dialog changes nothing and writes nothing.
-                    int num = Util.anyToint100(gying.textbox1.Text);
-                    prover.money -= num;
+                    int amount = Util.anyToint100(gying.textbox1.Text);
+                    prover.money -= amount;
                     int id = 0;
                     // A positive amount goes into the ledger as category 6, while zero or a
                     // negative amount goes in as category 7. The ledger always gets the amount
                     // with its sign flipped.
-                    if (num > 0)
+                    if (amount > 0)
                     {
-                        id = JiZhang.AddMoney(-num, DateTime.Now, 6, prover._compeny);
+                        id = JiZhang.AddMoney(-amount, DateTime.Now, 6, prover._compeny);
                     }
                     else
                     {
-                        id = JiZhang.AddMoney(-num, DateTime.Now, 7, prover._compeny);
+                        id = JiZhang.AddMoney(-amount, DateTime.Now, 7, prover._compeny);
                     }
                     // PayId holds the ledger entry id returned above, which ties this log row to
                     // that entry. Status is always 1 here.
-                    DBHelper.ExecuteNonQuery("insert into [PayToGyingLog]([ToID],[PayMoney],[Status],[PayTime],[Payer],PayId) values(@a,@b,@c,@d,@g,@f)", new object[] { prover._id, num, 1, DateTime.Now, ClassUser.LoginedUser.uName, id });
+                    DBHelper.ExecuteNonQuery("insert into [PayToGyingLog]([ToID],[PayMoney],[Status],[PayTime],[Payer],PayId) values(@a,@b,@c,@d,@g,@f)", new object[] { prover._id, amount, 1, DateTime.Now, ClassUser.LoginedUser.uName, id });
                 }
             }
         }
@@ -566,7 +566,7 @@ namespace LocalShopHelper
         private void toolStripButton1_Click_1(object sender, EventArgs e)
         {
             PayToGyingLog log = new PayToGyingLog();
-            log.F(1);
+            log.ShowPage(1);
             log.ShowDialog();
             // A reversed payment puts the amount back on the supplier's balance.
             this.loadProver();

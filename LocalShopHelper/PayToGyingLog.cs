@@ -20,7 +20,7 @@ namespace LocalShopHelper
         /// <summary>
         /// 显示第page页，新的记录在前
         /// </summary>
-        public void F(int page)
+        public void ShowPage(int page)
         {
             string sql = "select * from [PayToGyingLog] order by [ID] desc";
             DataTable dt = DBHelper.DBselect(pagesize, page, sql);
@@ -34,7 +34,7 @@ namespace LocalShopHelper
 
         private void toolPages1_PageChenged(int page)
         {
-            F(page);
+            ShowPage(page);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace LocalShopHelper.Tests
 
                 // the payment log reverses it
                 PayToGyingLog log = new PayToGyingLog();
-                log.F(1);
+                log.ShowPage(1);
                 log.Show();
                 DataGridView rows = Get<DataGridView>(log, "gridViewControl1");
                 Assert.Single(rows.Rows.Cast<DataGridViewRow>());
