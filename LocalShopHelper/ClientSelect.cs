@@ -42,10 +42,10 @@ namespace LocalShopHelper
         {
             if (clientList1.dataGridView1.CurrentRow != null)
             {
-                classClient Reclient = (classClient)(object)clientList1.dataGridView1.CurrentRow;
+                classClient Reclient = (classClient)clientList1.dataGridView1.CurrentRow;
                 string ClientName = clientList1.dataGridView1.CurrentRow.Cells["clientname"].Value.ToString();
                 textBox1.Text = ClientName;
-                abc.Hide();
+                popup.Hide();
                 Cselected(Reclient);
             }
         }
@@ -56,21 +56,21 @@ namespace LocalShopHelper
         /// <param name="e"></param>
         private void icoButton1_Click(object sender, EventArgs e)
         {
-            if (abc == null)
+            if (popup == null)
             {
                 // The pop-up is created once and reused on later clicks.
-                abc = new CpPoubWindow(ca);
+                popup = new CpPoubWindow(ca);
                 ca.choosedC += new DeClient(ca_choosedC);
             }
             ca.Bigref();
-            abc.Show(this);
-            abc.Size = new System.Drawing.Size(600, 300);
-            abc.CanResize = true;
+            popup.Show(this);
+            popup.Size = new System.Drawing.Size(600, 300);
+            popup.CanResize = true;
         }
         /// <summary>
         /// 顾客选择器弹出窗口
         /// </summary>
-        private CpPoubWindow abc;
+        private CpPoubWindow popup;
         /// <summary>
         /// 顾客选择器选择了后
         /// </summary>
@@ -82,7 +82,7 @@ namespace LocalShopHelper
             if (Cselected != null) Cselected(ClientRow);
             this.TClient = ClientRow;
             textBox1.Text = ClientRow.CName;
-            abc.Close();
+            popup.Close();
         }
         /// <summary>
         /// 已选择的顾客

@@ -155,15 +155,15 @@ namespace LocalShopHelper
                 // Fixed pixel shift that is not computed from the hidden tiles, so it has to be
                 // revised if the designer layout moves. For example, pictureBox3 goes from 403 to
                 // 285 and pictureBox5 from 720 to 602.
-                int num = 118;
+                int shift = 118;
                 // The shifts are relative (-=), so this block must run only once per control
                 // instance or the tiles drift further left.
-                this.pictureBox3.Left -= num;
-                this.pictureBox9.Left -= num;
-                this.pictureBox10.Left -= num;
-                this.pictureBox12.Left -= num;
-                this.pictureBox4.Left -= num;
-                this.pictureBox5.Left -= num;
+                this.pictureBox3.Left -= shift;
+                this.pictureBox9.Left -= shift;
+                this.pictureBox10.Left -= shift;
+                this.pictureBox12.Left -= shift;
+                this.pictureBox4.Left -= shift;
+                this.pictureBox5.Left -= shift;
             }
         }
     }

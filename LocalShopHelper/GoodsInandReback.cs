@@ -378,11 +378,11 @@ namespace LocalShopHelper
         /// <summary>
         /// 产品是否已在单据中
         /// </summary>
-        public bool checkisinbill(ProductInfo id)
+        public bool checkisinbill(ProductInfo pf)
         {
             foreach (BillRow r in gridViewControl1.Rows)
             {
-                if (r.Pid == id.id) return true;
+                if (r.Pid == pf.id) return true;
             }
             return false;
         }

@@ -66,8 +66,7 @@ namespace LocalShopHelper
                 // Only a reversal that updated at least one gying row goes on to change the log,
                 // the ledger and the row; if none matched, nothing else is touched and the row
                 // stays normal.
-                int i = DBHelper.ExecuteNonQuery("update gying set [Gmoney]=[Gmoney]+@m where id=@i",new object[]{money,GyingID});
-                if (i > 0)
+                if (DBHelper.ExecuteNonQuery("update gying set [Gmoney]=[Gmoney]+@m where id=@i",new object[]{money,GyingID}) > 0)
                 {
                     DBHelper.ExecuteNonQuery("update [PayToGyingLog] set [Status]=0 where id=@i", new object[] { ID });
                     JiZhang.Chexiao(MoneyID);
