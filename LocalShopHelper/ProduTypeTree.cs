@@ -47,7 +47,6 @@ namespace LocalShopHelper
             base.OnMouseClick(e);
             if (e.Button == MouseButtons.Right)
             {
-                Point ClickPoint = this.PointToScreen(new Point(e.X, e.Y));
                 // A right click selects the node under the pointer before any context menu reads
                 // SelectedNode; clicks on empty space leave the selection unchanged.
                 if (this.GetNodeAt(e.X, e.Y) != null)
@@ -65,11 +64,11 @@ namespace LocalShopHelper
         {
             this.Nodes.Clear();
             System.Data.DataTable tb = DBHelper.DBselect("select * from P_Types");
-            TreeNode temptree = new TreeNode();
+            TreeNode root = new TreeNode();
             // Rows with upid 0 hang under this root node.
-            temptree.Name = "0";
-            temptree.Text = "产品类别";
-            this.Nodes.Add(temptree);
+            root.Name = "0";
+            root.Text = "产品类别";
+            this.Nodes.Add(root);
             foreach (System.Data.DataRow row in tb.Rows)
             {
                 TreeNode temp = new TreeNode();
@@ -99,7 +98,6 @@ namespace LocalShopHelper
         /// <returns></returns>
         public int[] GetProTypeOfInt()
         {
-            string result = string.Empty;
             int[] Ints;
             // Every node Name must parse as an int, or int.Parse throws.
             string[] strName =GetProTypeOfStr().Split(new char[1] { ',' });
@@ -131,11 +129,11 @@ namespace LocalShopHelper
             // Example: selecting node 3 with children 5 and 8, where 5 has child 9, gives
             // "3,5,9,8" in depth-first order.
             string result = SelectNode.Name;
-            SetChildChecked(SelectNode, ref result); 
+            AddChildIds(SelectNode, ref result); 
             return result;
         }
 
-        private void SetChildChecked(TreeNode parentNode, ref string treeNodeid)
+        private void AddChildIds(TreeNode parentNode, ref string treeNodeid)
         {
             TreeNode currentNode;
 
@@ -145,7 +143,7 @@ namespace LocalShopHelper
                 treeNodeid = treeNodeid + "," + currentNode.Name;
                 if (currentNode.GetNodeCount(false) > 0)
                 {
-                    SetChildChecked(currentNode, ref treeNodeid);
+                    AddChildIds(currentNode, ref treeNodeid);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace LocalShopHelper
 {
     public class Prover : Form
     {
-        private IContainer components = (IContainer) null;
+        private IContainer components = null;
         private Button button3;
         private Label label15;
         private textbox txtPrMan;
@@ -36,7 +36,7 @@ namespace LocalShopHelper
 
         private void InitializeComponent()
         {
-            this.components = (IContainer) new Container();
+            this.components = new Container();
             this.button3 = new Button();
             this.label15 = new Label();
             this.txtPrMan = new textbox();
@@ -145,25 +145,25 @@ namespace LocalShopHelper
             this.textbox1.Size = new Size(95, 21);
             this.textbox1.TabIndex = 4;
             this.textbox1.Text = "0";
-            this.toolTip1.SetToolTip((Control) this.textbox1, "这里输入我欠供应商的钱");
-            this.AcceptButton = (IButtonControl) this.button3;
+            this.toolTip1.SetToolTip(this.textbox1, "这里输入我欠供应商的钱");
+            this.AcceptButton = this.button3;
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl) this.button1;
+            this.CancelButton = this.button1;
             this.ClientSize = new Size(394, 340);
-            this.Controls.Add((Control) this.textbox1);
-            this.Controls.Add((Control) this.label2);
-            this.Controls.Add((Control) this.button1);
-            this.Controls.Add((Control) this.label1);
-            this.Controls.Add((Control) this.button3);
-            this.Controls.Add((Control) this.label15);
-            this.Controls.Add((Control) this.txtPrMan);
-            this.Controls.Add((Control) this.txtPrAdress);
-            this.Controls.Add((Control) this.label16);
-            this.Controls.Add((Control) this.txtPrTel);
-            this.Controls.Add((Control) this.label17);
-            this.Controls.Add((Control) this.txtPrName);
-            this.Controls.Add((Control) this.label18);
+            this.Controls.Add(this.textbox1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.txtPrMan);
+            this.Controls.Add(this.txtPrAdress);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.txtPrTel);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.txtPrName);
+            this.Controls.Add(this.label18);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
