@@ -53,7 +53,6 @@ namespace LocalShopHelper
         private void addpart(ProductInfo pf)
         {
             this.cp = pf;
-            new DataTable();
             string cmdText = "SELECT  productpart.procount, product.ID, product.pru_name, product.pru_txm, product.pru_pin, product.pru_DW, product.pru_saleprice, ";
             cmdText = cmdText + "   product.pru_type, product.pru_bz, product.pru_statu, product.pru_PFjia, product.pru_inprice, product.pin_size, product.input_name, product.add_time, ";
             cmdText = ((cmdText + "  product.auto_cf, product.pru_pym, product.ticType, product.ticvalue,needcode" + UserColnms.AllBasename) + " FROM productpart LEFT OUTER JOIN") + "  product ON productpart.pro_zcid = product.ID where  productpart.productid=@pid";
@@ -63,11 +62,11 @@ namespace LocalShopHelper
                 foreach (DataRow row in table.Rows)
                 {
                     ProductInfo info = new ProductInfo(row);
-                    ProRow row2 = new ProRow(info);
+                    ProRow proRow = new ProRow(info);
                     // procount is stored in hundredths of a unit and read back scaled by 0.01, so
                     // a stored 150 shows as 1.5.
-                    row2.count.Value = Convert.ToInt32(row["procount"]) * 0.01;
-                    this.gridViewControl1.Rows.Add(row2);
+                    proRow.count.Value = Convert.ToInt32(row["procount"]) * 0.01;
+                    this.gridViewControl1.Rows.Add(proRow);
                 }
             }
         }
@@ -76,11 +75,11 @@ namespace LocalShopHelper
         /// The product picker calls this to learn which products are already components, matching
         /// by id only.
         /// </summary>
-        public bool checkisinbill(ProductInfo id)
+        public bool checkisinbill(ProductInfo pf)
         {
             foreach (ProRow row in this.gridViewControl1.Rows)
             {
-                if (row.ThisInfo.id == id.id)
+                if (row.ThisInfo.id == pf.id)
                 {
                     return true;
                 }
@@ -236,7 +235,7 @@ namespace LocalShopHelper
         private void productInformation1_saveClick(object sender, EventArgs e)
         {
             int productid = 0;
-            double num2 = 0.0;
+            double procount = 0.0;
             // Every stored component row for this product is deleted before the grid is written
             // back, so saving replaces the whole list rather than merging with it.
             DataTable table = DBHelper.DBselect("select * from productpart where productid = @fatherid", new object[] { this.productInformation1.cp.id });
@@ -251,11 +250,11 @@ namespace LocalShopHelper
             // so clearing all rows also turns off auto-splitting.
             if (this.gridViewControl1.Rows.Count > 0)
             {
-                foreach (ProRow row2 in this.gridViewControl1.Rows)
+                foreach (ProRow proRow in this.gridViewControl1.Rows)
                 {
-                    productid = row2.ThisInfo.id;
-                    num2 = row2.IntCount;
-                    DBHelper.ExecuteNonQuery("insert into productpart(productid,pro_zcid,procount) values(@fatherid,@sonid,@pcount)", new object[] { this.productInformation1.cp.id, productid, num2 });
+                    productid = proRow.ThisInfo.id;
+                    procount = proRow.IntCount;
+                    DBHelper.ExecuteNonQuery("insert into productpart(productid,pro_zcid,procount) values(@fatherid,@sonid,@pcount)", new object[] { this.productInformation1.cp.id, productid, procount });
                 }
                 this.productInformation1.cp.auto_cf = 1;
                 this.productInformation1.cp.update();

@@ -32,7 +32,7 @@ namespace LocalShopHelper
           public 单据内容(string dh, int pid)
         {
             InitializeComponent();
-            BillBase BB = new BillBase(dh.ToString());
+            BillBase BB = new BillBase(dh);
             // Set before the grid fills, so RowsAdded highlights the product.
             productid = pid;
             InitBillView(BB);
@@ -102,18 +102,18 @@ namespace LocalShopHelper
                     ToText.Text = bb.Title["ClientName"].ToString();
                     // A discount below 100 is shown in tenths after the promotion text, so 85
                     // becomes "8.50折". At 100 or more, nothing is appended.
-                    otherSM.Text = bb.Title["Sale"].ToString() + (bb.discount < 100 ? ((double)bb.discount * 0.1).ToString("0.00") + "折" : "");
+                    otherSM.Text = bb.Title["Sale"].ToString() + (bb.discount < 100 ? (bb.discount * 0.1).ToString("0.00") + "折" : "");
                     label1.Visible = true;
                     textbox1.Visible = true;
-                    textbox1.Text = ((double)bb.Active_s * 0.01).ToString("0.00");
+                    textbox1.Text = (bb.Active_s * 0.01).ToString("0.00");
                     break;
                 case BillType.退货:
                     FromWareText.Text = bb.Title["changkuname"].ToString();
                     ToText.Text = bb.Title["ClientName"].ToString();
-                    otherSM.Text = bb.Title["Sale"].ToString() + (bb.discount < 100 ? ((double)bb.discount * 0.1).ToString("0.00") + "折" : "");
+                    otherSM.Text = bb.Title["Sale"].ToString() + (bb.discount < 100 ? (bb.discount * 0.1).ToString("0.00") + "折" : "");
                     label1.Visible = true;
                     textbox1.Visible = true;
-                    textbox1.Text = ((double)bb.Active_s * 0.01).ToString("0.00");
+                    textbox1.Text = (bb.Active_s * 0.01).ToString("0.00");
                     break;
                 case BillType.进货:
                     FromWarelabel.Text = "入货仓：";
@@ -135,8 +135,8 @@ namespace LocalShopHelper
                         textbox1.Visible = true;
                         // The second box shows AllMoney alone. The total adds Active_s, so
                         // AllMoney 10000 and Active_s 500 show "100.00" and "105.00".
-                        textbox1.Text = ((double)bb.AllMoney * 0.01).ToString("0.00");
-                        txtAllMo.Text = ((double)(bb.AllMoney + bb.Active_s) * 0.01).ToString("0.00");
+                        textbox1.Text = (bb.AllMoney * 0.01).ToString("0.00");
+                        txtAllMo.Text = ((bb.AllMoney + bb.Active_s) * 0.01).ToString("0.00");
                     }
                     break;
                 case BillType.退货入库:
@@ -155,7 +155,7 @@ namespace LocalShopHelper
                     {
                         label1.Visible = true;
                         textbox1.Visible = true;
-                        textbox1.Text = ((double)bb.Active_s * 0.01).ToString("0.00");
+                        textbox1.Text = (bb.Active_s * 0.01).ToString("0.00");
                     }
                     break;
                 // Write-offs hide the money fields, so nothing is shown for their value.

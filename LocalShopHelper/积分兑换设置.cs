@@ -72,7 +72,7 @@ namespace LocalShopHelper
             {
                 // Fields are written to cj as each check passes. A later early return leaves
                 // earlier fields changed in cj but unsaved; the listed scheme keeps its saved values.
-                cj.name = txtName.Text.ToString();
+                cj.name = txtName.Text;
             }
 
             //扣除积分
