@@ -128,12 +128,11 @@ namespace LocalShopHelper.Tools
             // 111 px wide or Clone throws. Magenta is keyed out before cloning so every frame
             // keeps the transparency.
             Bitmap btnImage = resBitmap("LocalShopHelper.Tools.Res.CloseBtn.png");
-            bmp = btnImage;
-            bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
+            btnImage.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            Bitmap btnn = (btnImage as Bitmap).Clone(new Rectangle(0, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            Bitmap btnm = (btnImage as Bitmap).Clone(new Rectangle(37, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            Bitmap btnd = (btnImage as Bitmap).Clone(new Rectangle(74, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            Bitmap btnn = btnImage.Clone(new Rectangle(0, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            Bitmap btnm = btnImage.Clone(new Rectangle(37, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            Bitmap btnd = btnImage.Clone(new Rectangle(74, 0, 37, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
 
             this.btclose.NormalImage = btnn;
             this.btclose.MoveImage = btnm;
@@ -144,12 +143,11 @@ namespace LocalShopHelper.Tools
 
 
             btnImage = resBitmap("LocalShopHelper.Tools.Res.MinBtn.png");
-            bmp = btnImage;
-            bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
+            btnImage.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            btnn = (btnImage as Bitmap).Clone(new Rectangle(0, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnm = (btnImage as Bitmap).Clone(new Rectangle(31, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnd = (btnImage as Bitmap).Clone(new Rectangle(62, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnn = btnImage.Clone(new Rectangle(0, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnm = btnImage.Clone(new Rectangle(31, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnd = btnImage.Clone(new Rectangle(62, 0, 31, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
 
             this.btmin.NormalImage = btnn;
             this.btmin.MoveImage = btnm;
@@ -160,12 +158,11 @@ namespace LocalShopHelper.Tools
 
 
             btnImage = resBitmap("LocalShopHelper.Tools.Res.MaxBtn.png");
-            bmp = btnImage;
-            bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
+            btnImage.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            btnn = (btnImage as Bitmap).Clone(new Rectangle(0, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnm = (btnImage as Bitmap).Clone(new Rectangle(32, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnd = (btnImage as Bitmap).Clone(new Rectangle(64, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnn = btnImage.Clone(new Rectangle(0, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnm = btnImage.Clone(new Rectangle(32, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnd = btnImage.Clone(new Rectangle(64, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
 
             this.btmax.NormalImage = btnn;
             this.btmax.MoveImage = btnm;
@@ -175,12 +172,11 @@ namespace LocalShopHelper.Tools
 
 
             btnImage = resBitmap("LocalShopHelper.Tools.Res.RestrBtn.png");
-            bmp = btnImage;
-            bmp.MakeTransparent(Color.FromArgb(255, 0, 255));
+            btnImage.MakeTransparent(Color.FromArgb(255, 0, 255));
 
-            btnn = (btnImage as Bitmap).Clone(new Rectangle(0, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnm = (btnImage as Bitmap).Clone(new Rectangle(32, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
-            btnd = (btnImage as Bitmap).Clone(new Rectangle(64, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnn = btnImage.Clone(new Rectangle(0, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnm = btnImage.Clone(new Rectangle(32, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            btnd = btnImage.Clone(new Rectangle(64, 0, 32, 22), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
 
             this.btres.NormalImage = btnn;
             this.btres.MoveImage = btnm;
