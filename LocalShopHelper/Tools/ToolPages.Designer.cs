@@ -214,7 +214,7 @@ namespace LocalShopHelper.Tools {
             // AddNewItem
             // 
             this.AddNewItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.AddNewItem.Image = ((System.Drawing.Image)(LocalShopHelper.Tools.Properties.Resources.bindingNavigatorAddNewItem));
+            this.AddNewItem.Image = LocalShopHelper.Tools.Properties.Resources.bindingNavigatorAddNewItem;
             this.AddNewItem.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.AddNewItem.Name = "AddNewItem";
             this.AddNewItem.Size = new System.Drawing.Size(23, 20);
@@ -224,7 +224,7 @@ namespace LocalShopHelper.Tools {
             // DeleteItem
             // 
             this.DeleteItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.DeleteItem.Image = ((System.Drawing.Image)(LocalShopHelper.Tools.Properties.Resources.bindingNavigatorDeleteItem));
+            this.DeleteItem.Image = LocalShopHelper.Tools.Properties.Resources.bindingNavigatorDeleteItem;
             this.DeleteItem.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.DeleteItem.Name = "DeleteItem";
             this.DeleteItem.Size = new System.Drawing.Size(23, 20);
