@@ -74,14 +74,13 @@ namespace LocalShopHelper.Tools
 			int Height=Bmp.Height; 
 			int Width=Bmp.Width; 
 			Bitmap newImage = new Bitmap(Width, Height); 
-			Bitmap image1=Bmp;
 
 			Color orign = Color.FromArgb(0,0,0,0);
 			for(int i = 0; i < Width; i++) 
 			{ 
 				for(int j = 0; j < Height; j++) 
 				{
-					Color pixel = image1.GetPixel(i, j); 
+					Color pixel = Bmp.GetPixel(i, j); 
 					int r = pixel.R;
 					int g = pixel.G;
 					int b = pixel.B; 
