@@ -360,7 +360,7 @@ namespace LocalShopHelper.Tools
                 {
                     if (st == stat.Max)
                     {
-                        this.winmin();
+                        this.winrestore();
                     }
                     else
                     {
@@ -389,10 +389,10 @@ namespace LocalShopHelper.Tools
 
         private void btres_Click(object sender, System.EventArgs e)
         {
-            this.winmin();
+            this.winrestore();
         }
 
-        private void winmin()
+        private void winrestore()
         {
             btmax.Top = 2;
             btres.Top -= 32;
@@ -404,14 +404,14 @@ namespace LocalShopHelper.Tools
         }
 
         /// <summary>
-        /// The size and location are saved before anything changes so winmin can put them back. The
+        /// The size and location are saved before anything changes so winrestore can put them back. The
         /// window is placed at (-1,-1) and made 4 px larger than the primary screen's work area.
         /// For a 1920x1040 area the window becomes 1924x1044.
         /// </summary>
         public void winmax()
         {
             // The buttons swap by relative moves. max goes from 2 to -30 and restore from -30 (its
-            // designer Top) to 2. winmin reverses this, so the two calls must stay paired.
+            // designer Top) to 2. winrestore reverses this, so the two calls must stay paired.
             btmax.Top -= 32;
             btres.Top = 2;
             orginHeight = this.Height;
