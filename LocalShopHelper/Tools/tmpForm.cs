@@ -315,7 +315,7 @@ namespace LocalShopHelper.Tools
         /// 是否需要最小化按钮
         /// </summary>
         [CategoryAttribute("QLFSkinDll"), DescriptionAttribute("是否需要最小化按钮")]
-        public bool NeedMix
+        public bool NeedMin
         {
             get { return needMinbt; }
             set
