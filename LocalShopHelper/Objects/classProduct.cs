@@ -305,7 +305,7 @@ namespace LocalShopHelper.Objects
     /// <summary>
     /// 商品类
     /// </summary>
-    public class classProduct__
+    public class classProduct
     {
 
         private string proname;
@@ -341,7 +341,7 @@ namespace LocalShopHelper.Objects
         public string selfvalue;
         
 
-        public classProduct__()
+        public classProduct()
         { }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace LocalShopHelper.Objects
         /// 以产品ID来生成对象
         /// </summary>
         /// <param name="ProductID">产品ID</param>
-        public classProduct__(int ProductID)
+        public classProduct(int ProductID)
         {
             string _slid = "select * from Product where id=@id";
             System.Data.DataTable dt = DBHelper.DBselect(_slid, DBHelper.MakePar("@id",ProductID));

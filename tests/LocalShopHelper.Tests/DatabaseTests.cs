@@ -83,7 +83,7 @@ namespace LocalShopHelper.Tests
             // a commission of 5.00 a unit
             DBHelper.ExecuteNonQuery("insert into product(pru_name,pru_pin,ticType,ticvalue) values(@n,@p,0,500)", "钢笔", "P1");
             int id = Convert.ToInt32(DBHelper.DBselect("select max(ID) from product").Rows[0][0]);
-            Assert.Equal(1, new classProduct__(id).update());
+            Assert.Equal(1, new classProduct(id).update());
             Assert.Equal(500, Convert.ToInt32(DBHelper.DBselect("select ticvalue from product where ID=@i", id).Rows[0][0]));
         }
 
