@@ -24,7 +24,7 @@ namespace LocalShopHelper.Objects
         static BillBase Bill;
         static bool isprintinprice;
         #endregion
-        static List<student> billcolumns = new List<student>();
+        static List<BillColumn> billcolumns = new List<BillColumn>();
         static Font RowFont = new Font("宋体", 9);
         static string danhao = "";
         static string zhekou = "";
@@ -275,15 +275,15 @@ namespace LocalShopHelper.Objects
                 // The list is static, so it is cleared to stop columns from piling up across
                 // calls.
                 billcolumns.Clear();
-                billcolumns.Add(new student("产品编码", "8"));
-                billcolumns.Add(new student("产品名称", "13"));
-                billcolumns.Add(new student("数量", "4"));
+                billcolumns.Add(new BillColumn("产品编码", "8"));
+                billcolumns.Add(new BillColumn("产品名称", "13"));
+                billcolumns.Add(new BillColumn("数量", "4"));
                 // Price and total columns, and sumall, apply only to bill types other than
                 // backout, Jump and Tune.
                 if (_bill.BType != BillType.backout && Bill.BType != BillType.Jump && Bill.BType != BillType.Tune)
                 {
-                    billcolumns.Add(new student("单价", "5"));
-                    billcolumns.Add(new student("合计", "5"));
+                    billcolumns.Add(new BillColumn("单价", "5"));
+                    billcolumns.Add(new BillColumn("合计", "5"));
                     foreach (DataRow item in dgv.Rows)
                     {
                         // An empty 合计 throws here, and the catch below shows the message with
