@@ -196,8 +196,8 @@ namespace LocalShopHelper.Objects
                 cwre.Value = Title["ClientName"].ToString();
                 // The discount is shown only when it is below 100. For example 85 becomes "8.50折",
                 // and 100 or more shows no suffix.
-                c4.Value = Title["Sale"].ToString() + (discount >= 100 ? "" : ((double)discount * 0.1).ToString("0.00") + "折");
-                c5.Value = ((double)AllMoney * 0.01).ToString("0.00");
+                c4.Value = Title["Sale"].ToString() + (discount >= 100 ? "" : (discount * 0.1).ToString("0.00") + "折");
+                c5.Value = (AllMoney * 0.01).ToString("0.00");
                 Cells.AddRange(new DataGridViewCell[] { c6, cwre, c4, c5 });
             }
             else if (BType == BillType.Stock||BType ==BillType.StockReBack )
@@ -216,7 +216,7 @@ namespace LocalShopHelper.Objects
                 c27 = new DataGridViewTextBoxCell();
                 c27.Value = Title["compeny"].ToString();
                 c3r = new DataGridViewTextBoxCell();
-                c3r.Value = ((double)AllMoney * 0.01).ToString("0.00");
+                c3r.Value = (AllMoney * 0.01).ToString("0.00");
                 // The supplier cell comes before the warehouse cell here, unlike the sale branch.
                 Cells.AddRange(new DataGridViewTextBoxCell[] { c27, c17, c3r });
             }

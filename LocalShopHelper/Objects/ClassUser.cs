@@ -162,9 +162,7 @@ namespace LocalShopHelper.Objects
             if (!checkname(_name))
             {
                 string sql = "insert into users([username],[password],[usertype],[CanSeeInPrice]) values(@uname,@pswd,@ut,@c)";
-                int j;
-                j = DBHelper.ExecuteNonQuery(sql, uName, Password,IsBoss ? 1 : 0, CanSeeInPrice ? 1 : 0);
-                return j;
+                return DBHelper.ExecuteNonQuery(sql, uName, Password,IsBoss ? 1 : 0, CanSeeInPrice ? 1 : 0);
             }
             else
             {
@@ -178,8 +176,7 @@ namespace LocalShopHelper.Objects
         public int deleUser()
         {
             string sql = "delete from [users] where [id] = @id and username<> @username";
-            int t = DBHelper.ExecuteNonQuery(sql, id,LoginedUser.uName);
-            return t;
+            return DBHelper.ExecuteNonQuery(sql, id,LoginedUser.uName);
         }
         /// <summary>
         /// 用户转换为字符串后返回用户名

@@ -39,7 +39,6 @@ namespace LocalShopHelper.Objects
         {
             // Must run before LoadPrintSetting, which copies Width and Height into the paper size.
             setHeight();
-            LoadPrintSetting();
             PrintDocument pd = LoadPrintSetting();
             PrintPreviewDialog pdPreview = new PrintPreviewDialog();
             pdPreview.Document = pd;
@@ -406,7 +405,7 @@ namespace LocalShopHelper.Objects
             y = y + (count - 1) * (int)height*2 + count2 * (int)height;
 
             this.Width = (int)Appconfig.width;//这里实在表单前获取  实在表单打开后才执行分页的 
-            this.Height = (int)y;
+            this.Height = y;
         }
     }
 }

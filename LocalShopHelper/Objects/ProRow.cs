@@ -84,7 +84,7 @@ namespace LocalShopHelper.Objects
             set
             {
                 _intcount = value;
-                count.Value = (double)value * 0.01;
+                count.Value = value * 0.01;
             }
         }
     }

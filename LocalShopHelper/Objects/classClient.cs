@@ -79,7 +79,7 @@ namespace LocalShopHelper.Objects
               // Debt is stored as an integer count of hundredths; the cell shows it divided by
               // 100, so a stored 1250 appears as 12.5. The handler is attached before this
               // assignment, so whether it fires here depends on DGWTextCell.
-              _Money.Value = Convert.ToInt32(arrear)*0.01;
+              _Money.Value = arrear*0.01;
                UPstr = new DataGridViewTextBoxCell();
             // Only tiers 0, 1 and 2 get a label; any other stored value leaves the cell empty.
             if (usePrice == 0)

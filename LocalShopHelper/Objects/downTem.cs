@@ -73,7 +73,7 @@ namespace LocalShopHelper.Objects
         protected override void DefWndProc(ref Message m)
         {
             // WParam carries the percentage, matching the progress bar's default 0 to 100 range.
-            if (m.Msg == (long)FileDownload.setvalue)//if消息==通过用户窗口消息的最小值加上在include/winuser.h中定义的一些值。
+            if (m.Msg == FileDownload.setvalue)//if消息==通过用户窗口消息的最小值加上在include/winuser.h中定义的一些值。
             {
                 progressBar1.Value = (int)m.WParam;
                 if ((int)m.WParam == 100)//100%的进度条
