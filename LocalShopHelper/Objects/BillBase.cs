@@ -385,24 +385,24 @@ namespace LocalShopHelper.Objects
         /// <summary>
         /// 获取某仓库的产品的价格
         /// </summary>
-        /// <param name="Pid">产品对象</param>
+        /// <param name="product">产品对象</param>
         /// <param name="wareID">仓库编号</param>
         /// <returns>如果没有此信息，则返回0</returns>
-        public static int GetProductPrice(ProductInfo Pid,int wareID)
+        public static int GetProductPrice(ProductInfo product,int wareID)
         {
-            DataTable dt = DBHelper.DBselect("select [alljz],[p_count] from [product_KC] where [fd_id]=@wareID and [product_id]=@Pid", wareID, Pid.id);
+            DataTable dt = DBHelper.DBselect("select [alljz],[p_count] from [product_KC] where [fd_id]=@wareID and [product_id]=@Pid", wareID, product.id);
             if (dt.Rows.Count > 0)
             {
                 long ajz = Convert.ToInt64(dt.Rows[0][0]);
                 int count = Convert.ToInt32(dt.Rows[0][1]);
                 if (count <= 0)
-                    return Pid.pru_inprice;
+                    return product.pru_inprice;
                 // Integer division truncates, so 1000 / 3 gives 333.
                 return Convert.ToInt32(ajz / count);
             }
             else
             {
-                return Pid.pru_inprice;
+                return product.pru_inprice;
             }
         }
         /// <summary>

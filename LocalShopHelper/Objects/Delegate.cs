@@ -13,6 +13,6 @@ namespace LocalShopHelper.Objects
 
     public delegate void Dinformation();
 
-    public delegate bool CheckID(ProductInfo id);
+    public delegate bool CheckID(ProductInfo pf);
 
 }

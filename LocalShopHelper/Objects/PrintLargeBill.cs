@@ -80,11 +80,10 @@ namespace LocalShopHelper.Objects
         /// </summary>
         private void ReportFetchRecord()
         {
-            BillBase bliin = bi;
             //加载明细
             SQLiteCommand dsinfo = new SQLiteCommand();
             string sqlcom = "SELECT  DJ_Con.DJ_pin,product.pru_name as 产品名称, product.pru_pin as 产品编码, product.pru_saleprice*0.01 as 原售价,product.pru_DW, DJ_Con.P_Danjia*0.01 as 单价, DJ_Con.P_count*0.01 as 数量, cast(DJ_Con.P_Danjia*0.01*DJ_Con.P_count/100 as decimal(10,2)) as 合计 FROM DJ_Con LEFT OUTER JOIN product ON DJ_Con.P_ID = product.ID where DJ_Con.DJ_pin=@dj_pin order by DJ_Con.ID";
-            DataTable myDataSet = DBHelper.DBselect(sqlcom, bliin.BillPin);
+            DataTable myDataSet = DBHelper.DBselect(sqlcom, bi.BillPin);
             for (int j = 0; j < myDataSet.Rows.Count; j++)
             {
                 Report.DetailGrid.Recordset.Append();
@@ -106,10 +105,10 @@ namespace LocalShopHelper.Objects
             Report.ControlByName("tel").AsStaticBox.Text = ds.Rows[0]["telphone"].ToString();
             //加载表头信息
             DataTable dsb = new DataTable();
-            if (bliin.BType == BillType.Sale)
+            if (bi.BType == BillType.Sale)
             {
                 string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, clients.clientname AS ClientName, dzfangan.FANGAN_name AS Sale,Changku.changkuname FROM  DJ_title LEFT OUTER JOIN Changku ON DJ_title.From_ID = Changku.ID LEFT OUTER JOIN clients ON DJ_title.To_ID = clients.id LEFT OUTER JOIN dzfangan ON DJ_title.FanganID = dzfangan.ID where DJ_title.djtype in (1,2) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect(sql, bliin.BillPin);
+                dsb = DBHelper.DBselect(sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
@@ -117,66 +116,66 @@ namespace LocalShopHelper.Objects
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["changkuname"].ToString();
                 Report.ControlByName("thanks").AsStaticBox.Text = ds.Rows[0]["thanks"].ToString();
             }
-            if (bliin.BType == BillType.SaleReBack)
+            if (bi.BType == BillType.SaleReBack)
             {
                 string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, clients.clientname AS ClientName, dzfangan.FANGAN_name AS Sale,Changku.changkuname FROM  DJ_title LEFT OUTER JOIN Changku ON DJ_title.From_ID = Changku.ID LEFT OUTER JOIN clients ON DJ_title.To_ID = clients.id LEFT OUTER JOIN dzfangan ON DJ_title.FanganID = dzfangan.ID where DJ_title.djtype in (1,2) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect( sql, bliin.BillPin);
+                dsb = DBHelper.DBselect( sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("clinetname").AsStaticBox.Text = dsb.Rows[0]["ClientName"].ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["changkuname"].ToString();
             }
-            if (bliin.BType == BillType.Stock)
+            if (bi.BType == BillType.Stock)
             {
                 string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, gying.compeny AS ClientName, Changku.changkuname FROM  DJ_title LEFT OUTER JOIN gying ON DJ_title.From_ID = gying.ID LEFT OUTER JOIN Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect(sql, bliin.BillPin);
+                dsb = DBHelper.DBselect(sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("clinetname").AsStaticBox.Text = dsb.Rows[0]["ClientName"].ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["changkuname"].ToString();
             }
-            if (bliin.BType == BillType.StockReBack)
+            if (bi.BType == BillType.StockReBack)
             {
                 string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou, DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man, DJ_title.saleMan, gying.compeny AS ClientName, Changku.changkuname FROM  DJ_title LEFT OUTER JOIN gying ON DJ_title.From_ID = gying.ID LEFT OUTER JOIN Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (3,4) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect( sql, bliin.BillPin);
+                dsb = DBHelper.DBselect( sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("clinetname").AsStaticBox.Text = dsb.Rows[0]["ClientName"].ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["changkuname"].ToString();
             }
-            if (bliin.BType == BillType.Jump)
+            if (bi.BType == BillType.Jump)
             {
                 string sql = "SELECT  DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou,  DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man,  DJ_title.saleMan, Changku_1.changkuname, Changku.changkuname AS FromWare FROM DJ_title LEFT OUTER JOIN  Changku ON DJ_title.From_ID = Changku.ID LEFT OUTER JOIN Changku AS Changku_1 ON DJ_title.To_ID = Changku_1.ID WHERE (DJ_title.djtype=5)  and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect( sql, bliin.BillPin);
+                dsb = DBHelper.DBselect( sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("clinetname").AsStaticBox.Text = dsb.Rows[0]["changkuname"].ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["FromWare"].ToString();
             }
-            if (bliin.BType == BillType.Tune)
+            if (bi.BType == BillType.Tune)
             {
                 string sql = "SELECT DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou,  DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man,  DJ_title.saleMan, Changku.changkuname AS ToWare FROM DJ_title LEFT OUTER JOIN  Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (6,7) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect(  sql, bliin.BillPin);
+                dsb = DBHelper.DBselect(  sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["ToWare"].ToString();
             }
-            if (bliin.BType == BillType.backout)
+            if (bi.BType == BillType.backout)
             {
                 string sql = "SELECT     DJ_title.dj_pin as pm,DJ_title.ID, DJ_title.opt_name, DJ_title.Make_time, DJ_title.djtype, DJ_title.dj_pin||'/'||DJ_title.printcount as dj_pin, DJ_title.From_ID, DJ_title.To_ID, DJ_title.Zhongjinger, DJ_title.Zhekou,  DJ_title.status, DJ_title.CanKao, DJ_title.Jiaoyi_time, DJ_title.printcount, DJ_title.sm, DJ_title.FanganID, DJ_title.sh_status, DJ_title.Active_s, DJ_title.sh_man,  DJ_title.saleMan, Changku.changkuname AS ToWare FROM DJ_title LEFT OUTER JOIN  Changku ON DJ_title.To_ID = Changku.ID where DJ_title.djtype in (6,7) and DJ_title.dj_pin=@dj_pin";
-                dsb = DBHelper.DBselect( sql, bliin.BillPin);
+                dsb = DBHelper.DBselect( sql, bi.BillPin);
                 Report.ControlByName("dj_pin").AsStaticBox.Text = dsb.Rows[0]["dj_pin"].ToString();
                 Report.ControlByName("addtime").AsStaticBox.Text = dsb.Rows[0]["Jiaoyi_time"].ToString();
                 Report.ControlByName("printcount").AsStaticBox.Text = (Convert.ToInt32(dsb.Rows[0]["printcount"]) + 1).ToString();
                 Report.ControlByName("cangku").AsStaticBox.Text = dsb.Rows[0]["ToWare"].ToString();
             }
             //条形码的绑定
-            Report.ControlByName("Barcode1").AsBarcode.Text = bliin.BillPin.ToString();
+            Report.ControlByName("Barcode1").AsBarcode.Text = bi.BillPin.ToString();
         }
         public void Print_DataGridView()//预览打印DataGridView列表函数
         {
