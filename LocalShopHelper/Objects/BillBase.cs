@@ -166,14 +166,14 @@ namespace LocalShopHelper.Objects
             {
                 DefaultCellStyle.ForeColor = System.Drawing.SystemColors.Control;
             }
-            DataGridViewTextBoxCell c = new DataGridViewTextBoxCell();
-            DataGridViewTextBoxCell c2 = new DataGridViewTextBoxCell();
-            DataGridViewTextBoxCell c3 = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell pinCell = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell typeCell = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell optCell = new DataGridViewTextBoxCell();
             // Shown as "pin/print count", for example "1000023/2".
-            c.Value = BillPin.ToString() + '/' + PrintCount.ToString();
-            c3.Value = optname;
-            c2.Value= Util.GetEnumName(BType);
-            Cells.AddRange(new DataGridViewCell[] { c, c3, c2 });
+            pinCell.Value = BillPin.ToString() + '/' + PrintCount.ToString();
+            optCell.Value = optname;
+            typeCell.Value= Util.GetEnumName(BType);
+            Cells.AddRange(new DataGridViewCell[] { pinCell, optCell, typeCell });
             // Sales and sale returns carry warehouse, client, pricing plan with discount, and
             // total. Stock bills carry supplier, warehouse and total. Transfers carry the source
             // and target warehouses. Every other type carries only the target warehouse.
@@ -181,68 +181,68 @@ namespace LocalShopHelper.Objects
             {
                 if (BType == BillType.Sale)
                 {
-                    c2.Style.ForeColor = System.Drawing.Color.Green;
+                    typeCell.Style.ForeColor = System.Drawing.Color.Green;
                 }
                 else
                 {
-                    c2.Style.ForeColor = System.Drawing.Color.Red;
+                    typeCell.Style.ForeColor = System.Drawing.Color.Red;
                 }
-                DataGridViewTextBoxCell cwre, c4, c5, c6;
-                cwre = new DataGridViewTextBoxCell();
-                c4 = new DataGridViewTextBoxCell();
-                c5 = new DataGridViewTextBoxCell();
-                c6 = new DataGridViewTextBoxCell();
-                c6.Value = Title["changkuname"].ToString();
-                cwre.Value = Title["ClientName"].ToString();
+                DataGridViewTextBoxCell clientCell, planCell, totalCell, wareCell;
+                clientCell = new DataGridViewTextBoxCell();
+                planCell = new DataGridViewTextBoxCell();
+                totalCell = new DataGridViewTextBoxCell();
+                wareCell = new DataGridViewTextBoxCell();
+                wareCell.Value = Title["changkuname"].ToString();
+                clientCell.Value = Title["ClientName"].ToString();
                 // The discount is shown only when it is below 100. For example 85 becomes "8.50折",
                 // and 100 or more shows no suffix.
-                c4.Value = Title["Sale"].ToString() + (discount >= 100 ? "" : (discount * 0.1).ToString("0.00") + "折");
-                c5.Value = (AllMoney * 0.01).ToString("0.00");
-                Cells.AddRange(new DataGridViewCell[] { c6, cwre, c4, c5 });
+                planCell.Value = Title["Sale"].ToString() + (discount >= 100 ? "" : (discount * 0.1).ToString("0.00") + "折");
+                totalCell.Value = (AllMoney * 0.01).ToString("0.00");
+                Cells.AddRange(new DataGridViewCell[] { wareCell, clientCell, planCell, totalCell });
             }
             else if (BType == BillType.Stock||BType ==BillType.StockReBack )
             {
                 if (BType == BillType.Stock)
                 {
-                    c2.Style.ForeColor = System.Drawing.Color.Green;
+                    typeCell.Style.ForeColor = System.Drawing.Color.Green;
                 }
                 else
                 {
-                    c2.Style.ForeColor = System.Drawing.Color.Red;
+                    typeCell.Style.ForeColor = System.Drawing.Color.Red;
                 }
-                DataGridViewTextBoxCell c17, c27, c3r;
-                c17 = new DataGridViewTextBoxCell();
-                c17.Value = Title["changkuname"].ToString();
-                c27 = new DataGridViewTextBoxCell();
-                c27.Value = Title["compeny"].ToString();
-                c3r = new DataGridViewTextBoxCell();
-                c3r.Value = (AllMoney * 0.01).ToString("0.00");
+                DataGridViewTextBoxCell wareCell, supplierCell, totalCell;
+                wareCell = new DataGridViewTextBoxCell();
+                wareCell.Value = Title["changkuname"].ToString();
+                supplierCell = new DataGridViewTextBoxCell();
+                supplierCell.Value = Title["compeny"].ToString();
+                totalCell = new DataGridViewTextBoxCell();
+                totalCell.Value = (AllMoney * 0.01).ToString("0.00");
                 // The supplier cell comes before the warehouse cell here, unlike the sale branch.
-                Cells.AddRange(new DataGridViewTextBoxCell[] { c27, c17, c3r });
+                Cells.AddRange(new DataGridViewTextBoxCell[] { supplierCell, wareCell, totalCell });
             }
             else if (BType == BillType.Jump)
             {
-                DataGridViewTextBoxCell c71, c82;
-                c71 = new DataGridViewTextBoxCell();
-                c71.Value = Title["FromWare"].ToString();
-                c82 = new DataGridViewTextBoxCell();
-                c82.Value = Title["changkuname"].ToString();
-                Cells.AddRange(new DataGridViewTextBoxCell[] { c71, c82 });
+                DataGridViewTextBoxCell fromWareCell, toWareCell;
+                fromWareCell = new DataGridViewTextBoxCell();
+                fromWareCell.Value = Title["FromWare"].ToString();
+                toWareCell = new DataGridViewTextBoxCell();
+                toWareCell.Value = Title["changkuname"].ToString();
+                Cells.AddRange(new DataGridViewTextBoxCell[] { fromWareCell, toWareCell });
             }
             else
             {
-                var c7 = new DataGridViewTextBoxCell();
-                c7.Value = Title["ToWare"].ToString();
-                 Cells.Add(c7);
+                var toWareCell = new DataGridViewTextBoxCell();
+                toWareCell.Value = Title["ToWare"].ToString();
+                 Cells.Add(toWareCell);
             }
-            DataGridViewTextBoxCell c18;
-            c18 = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell dateCell;
+            dateCell = new DataGridViewTextBoxCell();
             SmTextCell = new DataGridViewTextBoxCell();
             // The date and the note cell are always appended last. SmTextCell is kept so that
             // voiding can update the shown note in place.
-            c18.Value = this.BusinessTime.ToString("yyyy年MM月dd日");
+            dateCell.Value = this.BusinessTime.ToString("yyyy年MM月dd日");
             SmTextCell.Value = this.sm.Trim();
-              Cells.AddRange(new DataGridViewCell[] { c18,SmTextCell});
+              Cells.AddRange(new DataGridViewCell[] { dateCell,SmTextCell});
               Height = 30;
         }
         /// <summary>
