@@ -136,12 +136,12 @@ namespace LocalShopHelper
                         this.goodsInandReback1.Name = "goodsInandReback1";
                         this.goodsInandReback1.Size = new Size(192, 62);
                         this.goodsInandReback1.TabIndex = 0;
-                        this.goodsInandReback1.ThisBillType = BillType.仓库调货出货单;
+                        this.goodsInandReback1.ThisBillType = BillType.Jump;
                         this.tabPage3.Controls.Add(this.goodsInandReback1);
                     }
                     // The main form is told the active bill type on every visit, not only on
                     // creation.
-                    Program.MainFrm.BillTypeSelectIndex = BillType.仓库调货出货单;
+                    Program.MainFrm.BillTypeSelectIndex = BillType.Jump;
                     break;
                 case "库存校准":
                     if (this.goodsInandReback2 == null)
@@ -152,10 +152,10 @@ namespace LocalShopHelper
                         this.goodsInandReback2.Name = "goodsInandReback2";
                         this.goodsInandReback2.Size = new Size(192, 62);
                         this.goodsInandReback2.TabIndex = 0;
-                        this.goodsInandReback2.ThisBillType = BillType.库存校准表;
+                        this.goodsInandReback2.ThisBillType = BillType.Tune;
                         this.tabPage4.Controls.Add(this.goodsInandReback2);
                     }
-                    Program.MainFrm.BillTypeSelectIndex = BillType.库存校准表;
+                    Program.MainFrm.BillTypeSelectIndex = BillType.Tune;
                     break;
                 case "硬件码":
                     if (this.headDrives1 == null)
@@ -176,7 +176,7 @@ namespace LocalShopHelper
                         this.拆件单1.TabIndex = 0;
                         this.tabPage6.Controls.Add(this.拆件单1);
                     }
-                    Program.MainFrm.BillTypeSelectIndex = BillType.拆件单;
+                    Program.MainFrm.BillTypeSelectIndex = BillType.backout;
                     break;
             }
         }

@@ -18,7 +18,7 @@ namespace LocalShopHelper
         //定义
         #region  定义变量
 
-        public BillType BillTypeSelectIndex = BillType.销售单;//销售单默认的IndexTab选择
+        public BillType BillTypeSelectIndex = BillType.Sale;//销售单默认的IndexTab选择
         public login loginFrm;
         //窗体
         ProFrm pfrm;
@@ -60,7 +60,7 @@ namespace LocalShopHelper
         /// </summary>
         private void stock_Click(object sender, EventArgs e)
         {
-            BillTypeSelectIndex = BillType.销售单;
+            BillTypeSelectIndex = BillType.Sale;
             if (pfrm == null)
             {
                 pfrm = new ProFrm();
@@ -120,7 +120,7 @@ namespace LocalShopHelper
      
         private void buy_Click(object sender, EventArgs e)
         {
-            BillTypeSelectIndex = BillType.供应商进货单;
+            BillTypeSelectIndex = BillType.Stock;
             if (_stockPage == null)
             {
                 _stockPage = new StockPage();
@@ -195,7 +195,7 @@ namespace LocalShopHelper
         /// <param name="e"></param>
         private void sale_Click(object sender, EventArgs e)
         {
-            BillTypeSelectIndex = BillType.销售单;
+            BillTypeSelectIndex = BillType.Sale;
             if (newSalePage == null)
             {
                 newSalePage = new SalePage();
@@ -763,7 +763,7 @@ FROM         DJ_title LEFT OUTER JOIN
         /// </summary>
         void pictureBox10_Click(object sender, EventArgs e)
         {
-            BillTypeSelectIndex = BillType.销售单;
+            BillTypeSelectIndex = BillType.Sale;
             if (newSalePage == null)
             {
                 newSalePage = new SalePage();
@@ -790,7 +790,7 @@ FROM         DJ_title LEFT OUTER JOIN
         /// </summary>
         void pictureBox8_Click(object sender, EventArgs e)
         {
-            BillTypeSelectIndex = BillType.供应商进货单;
+            BillTypeSelectIndex = BillType.Stock;
             if (_stockPage == null)
             {
                 _stockPage = new StockPage();

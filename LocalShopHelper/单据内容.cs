@@ -81,7 +81,7 @@ namespace LocalShopHelper
             {
                 // The Title column read for the warehouse differs by type: ToWare for stock counts
                 // and write-offs, FromWare for transfers, and changkuname for the rest.
-                case BillType.盘点:
+                case BillType.Tune:
                     FromWarelabel.Text = "货  仓：";
                     FromWareText.Text = bb.Title["ToWare"].ToString();
                     ToText.Hide();
@@ -89,7 +89,7 @@ namespace LocalShopHelper
                     otherSM.Hide();
                     otherlable.Hide();
                     break;
-                case BillType.调拨:
+                case BillType.Jump:
                     FromWarelabel.Text = "调出仓：";
                     FromWareText.Text = bb.Title["FromWare"].ToString();
                     ToText.Text = bb.Title["changkuname"].ToString();
@@ -97,7 +97,7 @@ namespace LocalShopHelper
                     otherSM.Hide();
                     otherlable.Hide();
                     break;
-                case BillType.销货:
+                case BillType.Sale:
                     FromWareText.Text = bb.Title["changkuname"].ToString();
                     ToText.Text = bb.Title["ClientName"].ToString();
                     // A discount below 100 is shown in tenths after the promotion text, so 85
@@ -107,7 +107,7 @@ namespace LocalShopHelper
                     textbox1.Visible = true;
                     textbox1.Text = (bb.Active_s * 0.01).ToString("0.00");
                     break;
-                case BillType.退货:
+                case BillType.SaleReBack:
                     FromWareText.Text = bb.Title["changkuname"].ToString();
                     ToText.Text = bb.Title["ClientName"].ToString();
                     otherSM.Text = bb.Title["Sale"].ToString() + (bb.discount < 100 ? (bb.discount * 0.1).ToString("0.00") + "折" : "");
@@ -115,7 +115,7 @@ namespace LocalShopHelper
                     textbox1.Visible = true;
                     textbox1.Text = (bb.Active_s * 0.01).ToString("0.00");
                     break;
-                case BillType.进货:
+                case BillType.Stock:
                     FromWarelabel.Text = "入货仓：";
                     FromWareText.Text = bb.Title["changkuname"].ToString();
                     ToText.Text = bb.Title["compeny"].ToString();
@@ -139,7 +139,7 @@ namespace LocalShopHelper
                         txtAllMo.Text = ((bb.AllMoney + bb.Active_s) * 0.01).ToString("0.00");
                     }
                     break;
-                case BillType.退货入库:
+                case BillType.StockReBack:
                     FromWarelabel.Text = "退货仓：";
                     FromWareText.Text = bb.Title["changkuname"].ToString();
                     ToText.Text = bb.Title["compeny"].ToString();
@@ -159,7 +159,7 @@ namespace LocalShopHelper
                     }
                     break;
                 // Write-offs hide the money fields, so nothing is shown for their value.
-                case BillType.报废:
+                case BillType.backout:
                     FromWarelabel.Text = "货  仓：";
                     FromWareText.Text = bb.Title["ToWare"].ToString();
                     ToText.Hide();

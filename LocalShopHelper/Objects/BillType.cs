@@ -25,19 +25,6 @@ namespace LocalShopHelper.Objects
         backout = 6,
         [System.ComponentModel.Description("调账单")]
         Tune = 7,
-        // Further names of the same values; the numbers are stored, so no value changes.
-        销售单 = Sale,
-        销货 = Sale,
-        退货 = SaleReBack,
-        供应商进货单 = Stock,
-        进货 = Stock,
-        退货入库 = StockReBack,
-        仓库调货出货单 = Jump,
-        调拨 = Jump,
-        拆件单 = backout,
-        报废 = backout,
-        库存校准表 = Tune,
-        盘点 = Tune,
     }
 
 

@@ -28,10 +28,10 @@ namespace LocalShopHelper.Tests
         }
 
         [Fact]
-        public void GetEnumNameGivesTheDescriptionWhicheverAliasIsUsed()
+        public void GetEnumNameGivesTheDescription()
         {
-            Assert.Equal("销售出货单", Util.GetEnumName(BillType.销货));
-            Assert.Equal("调账单", Util.GetEnumName(BillType.盘点));
+            Assert.Equal("销售出货单", Util.GetEnumName(BillType.Sale));
+            Assert.Equal("调账单", Util.GetEnumName(BillType.Tune));
             Assert.Equal("采购进货单", Util.GetEnumName((BillType)3));
         }
 
