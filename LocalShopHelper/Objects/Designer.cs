@@ -112,7 +112,7 @@ namespace LocalShopHelper.Objects
             int titlewidth = (int)si.Width;
             // Centres the title with integer division. A width of 200 and a title 80 wide give x =
             // 60.
-            e.Graphics.DrawString(printtitle, RowFont, Brushes.Black, (float)((right - titlewidth) / 2), top);
+            e.Graphics.DrawString(printtitle, RowFont, Brushes.Black, (right - titlewidth) / 2, top);
 
             SizeF st = e.Graphics.MeasureString(printtitle, RowFont);
             height = st.Height;
