@@ -39,13 +39,13 @@ namespace LocalShopHelper
             // 与开卡充值相同：取客户方案里达到的最高一档赠送
             DataTable lardt = DBHelper.DBselect("select * from largess where fanganid = @fid and startime< @now and " +
                                                     "endtime>@now and status = 1  order by pay desc", cli.Ctype, DateTime.Now);
-            double laraa = 0;
+            double give = 0;
             int lid = 0;
             foreach (DataRow dr in lardt.Rows)
             {
                 if (value >= Convert.ToDouble(dr["pay"]))
                 {
-                    laraa = Convert.ToDouble(dr["give"]);
+                    give = Convert.ToDouble(dr["give"]);
                     lid = Convert.ToInt32(dr["id"]);
                     break;
                 }
@@ -54,18 +54,18 @@ namespace LocalShopHelper
             int endm = Convert.ToInt32(DBHelper.DBselect("select arrear from clients where id = @id", cli.ID).Rows[0][0]);
             string msg = "充值：" + value + " 元.";
             string inc = "insert into incomlist(inMoney,endmoney,inTime,clientid,payfor,largessID,jzid) values(@money,@endmoney,@time,@cid,@pay,@lid,@jid)";
-            if (laraa != 0)
+            if (give != 0)
             {
-                endm += Util.anyToint100(laraa);
-                DBHelper.ExecuteNonQuery(inc, Util.anyToint100(laraa), endm, DateTime.Now, cli.ID, "充值赠送", lid, jzid);
-                msg = "充值" + value + "赠送" + laraa;
+                endm += Util.anyToint100(give);
+                DBHelper.ExecuteNonQuery(inc, Util.anyToint100(give), endm, DateTime.Now, cli.ID, "充值赠送", lid, jzid);
+                msg = "充值" + value + "赠送" + give;
             }
             endm += value100;
             cli.arrear = endm;
             DBHelper.ExecuteNonQuery(inc, value100, endm, DateTime.Now, cli.ID, "充值", lid, jzid);
             if (added != null)
             {
-                added(value + laraa);
+                added(value + give);
             }
             Util.Question_msgbox(msg);
             Close();
