@@ -154,7 +154,7 @@ namespace LocalShopHelper.Tools
         }
 
         /// <summary>
-        /// 取枚举值的Description；同一个值有多个名称时，取带Description的那个
+        /// 取枚举值的Description
         /// </summary>
         public static string GetEnumName(Enum value)
         {
