@@ -77,7 +77,7 @@ namespace LocalShopHelper.Objects
             // left 10 give 180.
             int endwidth = (int)(right - left * 2);
 
-            SizeF s = e.Graphics.MeasureString("节", RowFont); ;
+            SizeF s = e.Graphics.MeasureString("节", RowFont);
             float height = s.Height;
 
             int y = 13 * (int)height + Appconfig.heightadd + (int)top;
@@ -133,10 +133,8 @@ namespace LocalShopHelper.Objects
             e.Graphics.DrawString("单价", RowFont, brush, right / 5 * 3, top);
             top += height;
 
-            int np1 = (int)left;
-            Point numPoint1 = new Point(np1, (int)top);
-            int np2 = endwidth;
-            Point numPoint2 = new Point(np2, (int)top);
+            Point numPoint1 = new Point((int)left, (int)top);
+            Point numPoint2 = new Point(endwidth, (int)top);
             e.Graphics.DrawLine(p, numPoint1, numPoint2);         
             #endregion
             top += 2;
@@ -195,10 +193,8 @@ namespace LocalShopHelper.Objects
             e.Graphics.DrawString(he, RowFont, brush, left, top);
             top += height;
 
-            int np11 = (int)left;
-            Point npp1 = new Point(np11, (int)top);
-            int np22 = endwidth;
-            Point npp2 = new Point(np22, (int)top);
+            Point npp1 = new Point((int)left, (int)top);
+            Point npp2 = new Point(endwidth, (int)top);
             e.Graphics.DrawLine(p, npp1, npp2);
             p.Dispose();
             top += 2;
@@ -318,7 +314,7 @@ namespace LocalShopHelper.Objects
         private void setHeight()
         {
             Graphics graphics = this.CreateGraphics();
-            SizeF s = graphics.MeasureString("节", RowFont); ;
+            SizeF s = graphics.MeasureString("节", RowFont);
             float height = s.Height;
 
             int y = 14 * (int)height + Appconfig.heightadd + (int)Appconfig.top;
