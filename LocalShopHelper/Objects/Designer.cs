@@ -360,11 +360,7 @@ namespace LocalShopHelper.Objects
                 // A name over one width adds 1 line, and each further width it spans adds one
                 // more.
                 float lines = w / endwidth;
-                if (lines > 1 && lines <= 2)
-                {
-                    count2++;
-                }
-                else if (lines > 2)
+                if (lines > 1)
                 {
                     count2 += (int)Math.Ceiling(lines) - 1;
                 }
